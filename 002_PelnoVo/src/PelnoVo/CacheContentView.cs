@@ -2,10 +2,7 @@ using System;
 using System.Linq;
 using Xamarin.Forms;
 using Acr.UserDialogs;
-using Rg.Plugins.Popup.Extensions;
 using System.Net.Http;
-using Plugin.Media;
-using Plugin.Media.Abstractions;
 
 namespace PelnoVo
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using CarouselView.FormsPlugin.Abstractions;
 using FormsPlugin.Iconize;
 using Rg.Plugins.Popup.Services;
 using System.Threading.Tasks;

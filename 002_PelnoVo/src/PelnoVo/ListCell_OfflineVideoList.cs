@@ -1,17 +1,10 @@
 using System;
 using System.Net.Http;
 using System.Collections.Generic;
-using FFImageLoading.Forms;
-using FFImageLoading.Work;
 using FormsPlugin.Iconize;
-using CarouselView.FormsPlugin.Abstractions;
-using Forms9Patch;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System.Runtime.InteropServices;
-using Acr.UserDialogs;
-using Plugin.Media;
-using Plugin.Media.Abstractions;
 
 
 namespace PelnoVo

@@ -1,11 +1,9 @@
 using System;
 using Xamarin.Forms;
 
-using Acr.UserDialogs;
 using System.Collections.ObjectModel;
 using FormsPlugin.Iconize;
 using Forms9Patch;
-using Realms;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
@@ -76,7 +74,7 @@ namespace PelnoVo
 								c.Cancle();
 							}
 							App.account.caches.Clear();
-							string path = DependencyService.Get<LocalIO>().GetDir(1);
+							string path = DependencyService.Get<LocalIO>().GetDir(1, "");
 							if (Directory.Exists(path))
 							{
 								string[] files = Directory.GetFiles(path);

@@ -3,10 +3,8 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using Plugin.Iconize;
 using FormsPlugin.Iconize;
 using Acr.UserDialogs;
-using Plugin.Media.Abstractions;
 using Rg.Plugins.Popup.Services;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
@@ -16,10 +14,6 @@ namespace PelnoVo
 	/// <summary>
 	/// 第一層架構開始
 	/// </summary>
-	public interface ViewInterface
-	{
-		void _Show(bool show);
-	}
 
 	public class BusyBox : AbsoluteLayout, ViewInterface
 	{

@@ -1,5 +1,4 @@
 using PelnoVo;
-using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using System;
@@ -7,11 +6,6 @@ using Forms9Patch;
 using FormsPlugin.Iconize;
 using Xamarin.Forms;
 using Newtonsoft.Json;
-using CarouselView.FormsPlugin.Abstractions;
-using Plugin.Media;
-using Plugin.Media.Abstractions;
-using Plugin.Permissions;
-using Plugin.Permissions.Abstractions;
 
 namespace PelnoVo
 {

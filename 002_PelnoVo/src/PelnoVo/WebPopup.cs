@@ -1,17 +1,10 @@
 using PelnoVo;
-using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using System;
-using Forms9Patch;
 using FormsPlugin.Iconize;
 using Xamarin.Forms;
 using Newtonsoft.Json;
-using CarouselView.FormsPlugin.Abstractions;
-using Plugin.Media;
-using Plugin.Media.Abstractions;
-using Plugin.Permissions;
-using Plugin.Permissions.Abstractions;
 
 namespace PelnoVo
 {
