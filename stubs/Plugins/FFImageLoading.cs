@@ -1,0 +1,10 @@
+// Stands in for FFImageLoading.Forms' Android renderer set-up.
+namespace FFImageLoading.Forms.Droid
+{
+	public static class CachedImageRenderer
+	{
+		public static bool? FastRenderers { get; private set; }
+
+		public static void Init(bool? enableFastRenderer) => FastRenderers = enableFastRenderer;
+	}
+}
