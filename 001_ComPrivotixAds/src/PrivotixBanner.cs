@@ -5,7 +5,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Widget;
 using Android.App;
-using Android.Webkit;
 using Android.Locations;
 using Java.Interop;
 using Com.Privotix.Ads;
