@@ -145,7 +145,8 @@ namespace Android.App
 				Call (Top, "onStart", "()V");
 				Call (Top, "onResume", "()V");
 			}
-			Call (a, "onStop", "()V");
+			if (wasTop)
+				Call (a, "onStop", "()V"); // one below the top was stopped when it was covered
 			Call (a, "onDestroy", "()V");
 		}
 

@@ -224,8 +224,14 @@ namespace Jni
 			JClass _ => FindClass ("java/lang/Class"),
 			JObject j => j.Class,
 			null => null,
-			_ => byImpl.TryGetValue (o.GetType (), out var c) ? c : FindClass ("java/lang/Object"),
+			_ => PlainClass (o.GetType ()),
 		};
+
+		static JClass PlainClass (Type t)
+		{
+			lock (sync)
+				return byImpl.TryGetValue (t, out var c) ? c : FindClass ("java/lang/Object");
+		}
 
 		/// <summary>The bound managed type to wrap a Java object of class c as t: the most derived bound
 		/// class on its chain that is a t, else t itself, or t's Invoker for an interface or abstract class.</summary>

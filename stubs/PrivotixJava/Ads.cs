@@ -262,7 +262,7 @@ namespace PrivotixJava
 		{
 			ads.Clear ();
 			next = 0;
-			Utils.Log ($"native ads '{adId}' load {count}: {request.toString ()}");
+			Utils.Log ($"native ads '{adId}' load {count}: {request?.toString ()}");
 			if (string.IsNullOrEmpty (adId)) {
 				listener?.Call ("onPrivotixFailedToReceiveAds", "(" + Code + ")V", PrivotixErrorCode.INVALID_REQUEST);
 				return;
