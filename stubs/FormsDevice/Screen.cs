@@ -32,6 +32,8 @@ namespace FormsDevice
 		readonly List<Dialog> dialogs = new List<Dialog>();
 		readonly List<(string text, DateTime until)> toasts = new List<(string, DateTime)>();
 		List<Item> items = new List<Item>();
+		/// <summary>List cells shown so far: a cell appears (OnAppearing) the first time it is on the screen.</summary>
+		readonly HashSet<Cell> appeared = new HashSet<Cell>();
 
 		public readonly double Width, Height;
 		/// <summary>Popups above the app, topmost last (Rg.Plugins.Popup's stack).</summary>
@@ -284,6 +286,7 @@ namespace FormsDevice
 		void Part(View view, ListView list, StringBuilder sb, int row = -1, Cell cell = null, double height = 0)
 		{
 			if (view == null) return;
+			if (cell != null && appeared.Add(cell)) cell.SendAppearing();
 			Platform.LayOut(view, list.Width, height);
 			Walk(view, sb, view, cell == null ? null : list, row, cell);
 		}

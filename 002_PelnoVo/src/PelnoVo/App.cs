@@ -53,6 +53,7 @@ namespace PelnoVo
 		public static void InitAccount()
 		{
 			LocalIO io = DependencyService.Get<LocalIO>();
+			account = null;
 			try
 			{
 				if (io.FileExist(AccountFile))

@@ -325,8 +325,8 @@ namespace PelnoVo
 				pictureBox = new PictureBox(App.PageWidth * 0.05, App.PageHeight * 1.5);
 
 				// The order of insertion is the z-order. The pages come first, then the tab bar,
-				// the picture popup, the mask and the busy box, so the mask covers everything
-				// below it and the busy box stays above the mask.
+				// the mask, the picture popup and the busy box, so the mask covers everything
+				// below it and the picture popup and the busy box stay above the mask.
 				MainStack.Children.Add(menuPage, new Point(0, 0));
 				MainStack.Children.Add(localPage, new Point(0, 0));
 				MainStack.Children.Add(homePage, new Point(0, 0));
@@ -334,8 +334,8 @@ namespace PelnoVo
 				MainStack.Children.Add(detailPage, new Point(0, 0));
 				MainStack.Children.Add(shopPage, new Point(0, 0));
 				MainStack.Children.Add(BottomNavStack, new Point(0, App.Height - Config.TabNavHeight));
-				MainStack.Children.Add(pictureBox, new Point(pictureBox.InitX, pictureBox.InitY));
 				MainStack.Children.Add(screenMask, new Point(0, 0));
+				MainStack.Children.Add(pictureBox, new Point(pictureBox.InitX, pictureBox.InitY));
 				MainStack.Children.Add(busyBox, new Point(busyBox.InitX, busyBox.InitY));
 
 				// When the location contains "update", the announcement page opens instead of the

@@ -1,0 +1,291 @@
+using System.IO;
+using System.Linq;
+using FormsDevice;
+using Xunit;
+
+namespace PelnoVo.AppTests
+{
+	/// <summary>
+	/// One test per app job (JOBS.md 2 to 15), each from the app's start on the device stand-in.
+	/// </summary>
+	public class JobTests
+	{
+		[Fact]
+		public void J02_TabsShowTheirPagesAndTheLastOneOpensAtTheNextStart()
+		{
+			using (var p = new Phone())
+			{
+				p.Tap("nav_5.png");
+				Assert.Contains("segments: Favoritos | Descarga | Historia", p.Show());
+				p.Tap("nav_3.png");
+				Assert.Contains("GÉNEROS", p.Until("Robots de Barrio"));
+				p.Tap("nav_2.png");
+				Assert.Contains("*Favoritos*", p.Show());
+				p.Tap("nav_1.png");
+				Assert.Contains("JKAnimado", p.Show());
+				p.Tap("nav_4.png");
+				Assert.Contains("Establecer", p.Show());
+				p.Exit();
+				p.Start();
+				Assert.Contains("Establecer", p.Show());
+			}
+		}
+
+		[Fact]
+		public void J03_HomeListsTheNewestAlbumsAndATapOpensOne()
+		{
+			using (var p = new Phone())
+			{
+				var home = p.Show();
+				Assert.True(home.IndexOf("Espadas del Alba") < home.IndexOf("Cartas al Mar"));
+				Assert.Contains("-- row 2", home);
+				p.TapAlbum("Cartas al Mar");
+				Assert.Contains("EPISODIOS", p.Show());
+				Assert.Equal("k103", App.DetailCodeNow);
+				p.Tap("nav_1.png");
+				p.server.Stop();
+				p.TapAlbum("Espadas del Alba");
+				Assert.Contains("toast: Error de conexión", p.Show());
+			}
+		}
+
+		[Fact]
+		public void J04_CatalogListsTheDefaultSortAndSearchesFromThePopup()
+		{
+			using (var p = new Phone())
+			{
+				p.Tap("nav_3.png");
+				p.Until("Robots de Barrio");
+				p.Tap("[fa-search]");
+				p.Tap("[Buscar]");
+				Assert.Contains("toast: Por favor intente de nuevo", p.Show());
+				p.Type("(Nombre o palabra clave)", "cartas");
+				p.Tap("[Buscar]");
+				var shown = p.Show();
+				Assert.DoesNotContain("-- popup", shown);
+				Assert.Contains("Resultados de búsqueda： cartas", shown);
+				Assert.Contains("Cartas al Mar", shown);
+				Assert.DoesNotContain("Robots de Barrio", shown);
+			}
+		}
+
+		[Fact]
+		public void J05_AlbumDetailShowsItsPartsAndItsMenuSharesAndDescribes()
+		{
+			using (var p = new Phone())
+			{
+				p.TapAlbum("Espadas del Alba");
+				var detail = p.Show();
+				foreach (var part in new[] { "Espadas del Alba", "img/k101.jpg", "[Ep 14]", "[Ep 23]", "img/banner1.png", "#1 Lucia", "#2 Invitado" })
+					Assert.Contains(part, detail);
+				p.Tap("EPISODIOS");
+				p.Tap("Ep 21 ~ 23");
+				Assert.Contains("[Ep 23]", p.Show());
+				p.Tap("[fa-bars]");
+				p.Tap("Compartir");
+				Assert.Contains("share " + p.server.Address + "page/share?device=android&code=k101", TestIO.Log);
+				p.Tap("[fa-bars]");
+				p.Tap("Introducción");
+				Assert.Contains("toast: Una joven herrera", p.Show());
+				p.Tap("banner1.png");
+				Assert.Contains("web " + p.server.Address + "page/promo", TestIO.Log);
+			}
+		}
+
+		[Fact]
+		public void J06_TheBookmarkAddsAndRemovesAFavouriteThatTheListOpensAndClears()
+		{
+			using (var p = new Phone())
+			{
+				p.TapAlbum("Café de Medianoche");
+				p.Tap("[fa-bookmark-o]");
+				p.Tap("OK");
+				p.Tap("[fa-bookmark]");
+				Assert.Empty(App.account.favourite);
+				p.Tap("[fa-bookmark-o]");
+				p.Tap("OK");
+				p.Tap("nav_2.png");
+				p.Tap("Café de Medianoche");
+				Assert.Contains("[fa-bookmark]", p.Show());
+				p.Tap("nav_2.png");
+				p.Tap("[fa-times]");
+				p.Tap("OK");
+				Assert.DoesNotContain("Café de Medianoche", p.Show());
+				Assert.Empty(App.account.favourite);
+			}
+		}
+
+		[Fact]
+		public void J07_PlayingAnEpisodeHandsTheVideoToThePlayerAndKeepsTheRecord()
+		{
+			using (var p = new Phone())
+			{
+				p.TapAlbum("Cartas al Mar");
+				p.Tap("[Ep 2]");
+				p.Tap("Servidor B");
+				p.Tap("Reproducir ahora");
+				Assert.Contains("player Cartas al Mar - Ep 2 " + p.server.Address + "media/k103/1/0.mp4", TestIO.Log);
+				Assert.Contains("Recientemente visto 2", p.Show());
+				Assert.Equal("Visto Ep 2", "Visto " + App.account.history[0].memo);
+			}
+		}
+
+		[Fact]
+		public void J08_AReportReachesTheServerAndItsAnswerIsShown()
+		{
+			using (var p = new Phone())
+			{
+				p.TapAlbum("Cartas al Mar");
+				p.Tap("[Ep 3]");
+				p.Tap("Informar sobre");
+				p.Tap("Velocidad lenta");
+				Assert.Contains("toast: Resultados：Cartas al Mar Ep 3: \"Velocidad lenta\" recibido; informes de este episodio: 1", p.Show());
+			}
+		}
+
+		[Fact]
+		public void J09_ADownloadFetchesItsFilesPlaysRepeatsAndIsDeletedOrCleared()
+		{
+			using (var p = new Phone())
+			{
+				p.TapAlbum("Bosque de Linternas");
+				p.Tap("[Ep 1]");
+				p.Tap("Servidor A");
+				p.Tap("Descargar");
+				p.Until("Terminado");
+				Assert.Equal(3, TestIO.Files("k105_0_"));
+				p.Tap("Bosque de Linternas - Ep 1");
+				p.Tap("Juega");
+				Assert.Contains("player Bosque de Linternas - 1 " + Path.Combine(TestIO.Folder, "1", "k105_0_0"), TestIO.Log);
+				p.Tap("Bosque de Linternas - Ep 1");
+				p.Tap("Descargar otra vez");
+				p.Until("Terminado");
+				p.Tap("Bosque de Linternas - Ep 1");
+				p.Tap("Borrar");
+				p.Tap("OK");
+				Assert.Empty(App.account.caches);
+				File.WriteAllText(Path.Combine(TestIO.Folder, "1", "k105.json"), "{}");
+				p.Tap("[fa-times]");
+				p.Tap("OK");
+				Assert.Equal(new[] { "k105.json" }, Directory.GetFiles(Path.Combine(TestIO.Folder, "1")).Select(Path.GetFileName));
+			}
+		}
+
+		[Fact]
+		public void J10_HistoryListsWatchedAlbumsOpensThemAndClears()
+		{
+			using (var p = new Phone())
+			{
+				p.TapAlbum("Cartas al Mar");
+				p.Tap("[Ep 4]");
+				p.Tap("Servidor B");
+				p.Tap("Cancelar");
+				p.Tap("nav_4.png");
+				p.Tap("Historia");
+				p.Tap("Visto Ep 4");
+				Assert.Contains("EPISODIOS", p.Show());
+				p.Tap("nav_5.png");
+				p.Tap("[fa-times]");
+				p.Tap("OK");
+				Assert.DoesNotContain("Visto Ep 4", p.Show());
+			}
+		}
+
+		[Fact]
+		public void J11_ACommentAndAReplyArePostedAndVotesChangeTheCounts()
+		{
+			using (var p = new Phone())
+			{
+				p.TapAlbum("Espadas del Alba");
+				p.Tap("COMENTARIOS");
+				p.Type("(Su comentario：)", "Me gustó mucho");
+				p.Tap("[Comentario]");
+				Assert.Contains("Me gustó mucho", p.Until("toast: Comentario publicado"));
+				p.Tap("¡El episodio 23");
+				p.Tap("〉Respuesta");
+				p.Type("(Su comentario：)", "Gracias");
+				p.Tap("[Comentario]");
+				Assert.Contains("Gracias", p.Until("toast: Respuesta publicada"));
+				p.Tap("¡El episodio 23");
+				p.Tap("〉Bueno");
+				p.Until("Bueno:4   Malo: 0");
+				p.Tap("¡El episodio 23");
+				p.Tap("〉Malo");
+				p.Until("Bueno:4   Malo: 1");
+			}
+		}
+
+		[Fact]
+		public void J12_RegisterThenLoginOnANewInstallBringsTheFavouritesBack()
+		{
+			using (var p = new Phone())
+			{
+				p.TapAlbum("Café de Medianoche");
+				p.Tap("[fa-bookmark-o]");
+				p.Tap("OK");
+				p.Tap("nav_4.png");
+				p.Tap("[Login]");
+				p.Tap("[Registra una cuenta]");
+				p.Type("(Ingrese el nombre de usuario)", "rosa7");
+				p.Type("(Ingresa la contraseña)", "clave77");
+				p.Type("(Ingrese la contraseña nuevamente)", "clave77");
+				p.Tap("[Registra una cuenta]");
+				Assert.DoesNotContain("[Login]", p.Until("rosa7"));
+
+				TestIO.Use();
+				p.Start();
+				p.Tap("nav_4.png");
+				p.Tap("[Login]");
+				p.Type("(Ingrese el nombre de usuario)", "rosa7");
+				p.Type("(Ingresa la contraseña)", "clave78");
+				p.Tap("[Login]");
+				Assert.Contains("Contraseña incorrecta", p.Show());
+				p.Type("*******", "clave77");
+				p.Tap("[Login]");
+				Assert.DoesNotContain("-- popup", p.Until("rosa7"));
+				Assert.Equal("k102", App.account.favourite.Single().code);
+				Assert.NotEqual("", App.account.md5secret);
+			}
+		}
+
+		[Fact]
+		public void J13_APictureBoxShowsItsImageAndATapFollowsItsLink()
+		{
+			using (var p = new Phone())
+			{
+				p.Nav("pictureBox@" + p.server.Address + "img/promo.png@alert*Estreno hoy");
+				p.Tap("img/promo.png");
+				Assert.Contains("alert: Información / Estreno hoy", p.Show());
+			}
+		}
+
+		[Fact]
+		public void J14_BackLeavesAPageThenAsksBeforeClosingAndSavesTheAccount()
+		{
+			using (var p = new Phone())
+			{
+				p.TapAlbum("Cartas al Mar");
+				p.AfterAnnounce();
+				p.screen.Back();
+				Assert.Contains("Espadas del Alba", p.Show());
+				Platform.Looper.Invoke(() => App.account.caches.Add(new Cache { title = "Sin empezar", code = "k103" }));
+				p.screen.Back();
+				p.Tap("Cancelar");
+				Assert.DoesNotContain("close", TestIO.Log);
+				p.Exit();
+				Assert.DoesNotContain("Sin empezar", File.ReadAllText(Path.Combine(TestIO.Folder, "account.json")));
+			}
+		}
+
+		[Fact]
+		public void J15_AFailingStepSendsItsErrorLineToTheServer()
+		{
+			using (var p = new Phone())
+			{
+				p.Nav("message@Hola@pronto");
+				p.UntilLogged("error=Navto_");
+				Assert.Contains("_NAV_message@Hola@pronto_DEBUG_", p.server.ErrorLog.Last());
+			}
+		}
+	}
+}
