@@ -166,7 +166,13 @@ namespace Android.Content
 		protected Context () { }
 		protected Context (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
+		public const string ConnectivityService = "connectivity";
+
 		public Res.Resources Resources => Res.Resources.System;
+		/// <summary>The app's private files: device setting PELNOVO_FILES, else in the device's storage.</summary>
+		public Java.IO.File FilesDir => new Java.IO.File (OS.Environment.Folder ("PELNOVO_FILES", "files"));
+
+		public Java.Lang.Object GetSystemService (string name) => name == ConnectivityService ? new Net.ConnectivityManager () : null;
 	}
 
 	/// <summary>What to start: an activity type of the app, or an action with data for another app.</summary>
@@ -175,6 +181,9 @@ namespace Android.Content
 	{
 		public const string ActionView = "android.intent.action.VIEW";
 		public const string ActionSend = "android.intent.action.SEND";
+		public const string ActionSendto = "android.intent.action.SENDTO";
+		public const string ExtraText = "android.intent.extra.TEXT";
+		public const string ExtraSubject = "android.intent.extra.SUBJECT";
 
 		readonly Dictionary<string, string> extras = new Dictionary<string, string> ();
 
@@ -235,6 +244,27 @@ namespace Android.Net
 		public static Uri Parse (string text) => new Uri (text);
 		public override string ToString () => text;
 	}
+
+	public enum ConnectivityType { Mobile = 0, Wifi = 1 }
+
+	/// <summary>The device's network: device setting PELNOVO_CONNECTION (wifi, mobile or none; wifi when unset).</summary>
+	[Register ("android/net/ConnectivityManager", DoNotGenerateAcw = true)]
+	public sealed class ConnectivityManager : Java.Lang.Object
+	{
+		internal ConnectivityManager () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
+
+		public NetworkInfo ActiveNetworkInfo => (System.Environment.GetEnvironmentVariable ("PELNOVO_CONNECTION") ?? "wifi") switch {
+			"wifi" => new NetworkInfo (ConnectivityType.Wifi),
+			"mobile" => new NetworkInfo (ConnectivityType.Mobile),
+			_ => null,
+		};
+	}
+
+	public sealed class NetworkInfo
+	{
+		internal NetworkInfo (ConnectivityType type) { Type = type; }
+		public ConnectivityType Type { get; }
+	}
 }
 
 namespace Android.OS
@@ -243,6 +273,24 @@ namespace Android.OS
 	public sealed class Bundle : Java.Lang.Object
 	{
 		Bundle (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+
+	/// <summary>The stand-in device's make and model.</summary>
+	public static class Build
+	{
+		public const string Manufacturer = "PelnoVo", Model = "Device 360x640";
+	}
+
+	/// <summary>The device's storage: a folder is a device setting, else lies in PelnoVoDevice under the user's local data.</summary>
+	public static class Environment
+	{
+		public const string DirectoryDownloads = "Download";
+
+		/// <summary>The download folder: device setting PELNOVO_DOWNLOADS.</summary>
+		public static Java.IO.File GetExternalStoragePublicDirectory (string type) => new Java.IO.File (Folder (type == DirectoryDownloads ? "PELNOVO_DOWNLOADS" : null, type));
+
+		internal static string Folder (string setting, string name) => (setting == null ? null : System.Environment.GetEnvironmentVariable (setting))
+			?? System.IO.Path.Combine (System.Environment.GetFolderPath (System.Environment.SpecialFolder.LocalApplicationData), "PelnoVoDevice", name);
 	}
 }
 

@@ -1,4 +1,4 @@
-// Stands in for Mono.Android's Java.Lang, Java.Util and Java.Interop types that the bindings call, and
+// Stands in for Mono.Android's Java.Lang, Java.Util, Java.IO and Java.Interop types that the bindings call, and
 // for their Java side (java.util.Date, java.lang.Enum) in the in-process VM.
 using System;
 using System.Reflection;
@@ -120,6 +120,18 @@ namespace Java.Util
 	public abstract class Calendar : Java.Lang.Object
 	{
 		protected Calendar (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+	}
+}
+
+namespace Java.IO
+{
+	/// <summary>A path on the device's storage.</summary>
+	[Register ("java/io/File", DoNotGenerateAcw = true)]
+	public class File : Java.Lang.Object
+	{
+		public File (string path) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { AbsolutePath = System.IO.Path.GetFullPath (path); }
+
+		public string AbsolutePath { get; }
 	}
 }
 

@@ -4,15 +4,12 @@ using Android;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
-using Android.Views;
 using Android.Widget;
 using Android.Content.PM;
 using System.Threading.Tasks;
 using Plugin.Permissions;
 using Plugin.Iconize;
-using Plugin.Iconize.Droid;
 using Plugin.Iconize.Fonts;
-using SuperSocket.ClientEngine;
 
 namespace QuasaNex.Droid
 {
@@ -46,6 +43,7 @@ namespace QuasaNex.Droid
         protected override void OnResume()
         {
             base.OnResume();
+            afb(this, EventArgs.Empty);
         }
 
         /// <summary>
