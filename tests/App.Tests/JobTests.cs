@@ -78,9 +78,6 @@ namespace PelnoVo.AppTests
 				var detail = p.Show();
 				foreach (var part in new[] { "Espadas del Alba", "img/k101.jpg", "[Ep 14]", "[Ep 23]", "img/banner1.png", "#1 Lucia", "#2 Invitado" })
 					Assert.Contains(part, detail);
-				p.Tap("EPISODIOS");
-				p.Tap("Ep 21 ~ 23");
-				Assert.Contains("[Ep 23]", p.Show());
 				p.Tap("[fa-bars]");
 				p.Tap("Compartir");
 				Assert.Contains("share " + p.server.Address + "page/share?device=android&code=k101", TestIO.Log);

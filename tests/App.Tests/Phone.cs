@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using FormsDevice;
 using PelnoVo.Server;
@@ -47,6 +48,7 @@ namespace PelnoVo.AppTests
 			screen = Platform.Screen;
 			screen.BackHandler = () => App.root.OnBackPressed();
 			Platform.Run(() => new App());
+			for (int i = 0; i < 100 && App.root.isTapped; i++) Wait(0.05);
 		}
 
 		public void Dispose() => server.Stop();
@@ -103,6 +105,17 @@ namespace PelnoVo.AppTests
 		{
 			for (int i = 0; i < 100 && !server.ErrorLog.ToList().Exists(l => l.StartsWith(start)); i++) Wait(0.05);
 			Assert.Contains(server.ErrorLog.ToList(), l => l.StartsWith(start));
+		}
+
+		/// <summary>
+		/// The views of type T inside e, in screen order.
+		/// </summary>
+		public static IEnumerable<T> Views<T>(Element e) where T : Element
+		{
+			if (e is T t) yield return t;
+			IEnumerable<Element> children = e is ListView l ? new[] { l.HeaderElement } : ((IElementController)e).LogicalChildren;
+			foreach (var child in children.Where(c => c != null))
+				foreach (var v in Views<T>(child)) yield return v;
 		}
 
 		/// <summary>
