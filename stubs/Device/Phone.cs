@@ -28,12 +28,13 @@ namespace Device
 		}
 
 		/// <summary>
-		/// Boots a 360x640 phone and starts the app as its launcher icon does; returns once the app's
-		/// first Forms screen has settled (or the app ended).
+		/// Boots a 360x640 phone (what an earlier app left on the UI thread is dropped) and starts the
+		/// app as its launcher icon does; returns once the app's first Forms screen has settled (or the app ended).
 		/// </summary>
 		public static Phone Boot()
 		{
 			Platform.Init(360, 640);
+			Platform.Looper.Clear();
 			Application.Current = null;
 			var phone = new Phone();
 			Current = phone;
@@ -72,7 +73,8 @@ namespace Device
 			while (phone.Activities.Count > 0 && (line = Console.ReadLine()) != null && line.Trim() != "quit")
 			{
 				if (Console.IsInputRedirected) Console.WriteLine("> " + line);
-				Console.Write(Platform.Screen.Execute(line));
+				var shown = Platform.Screen.Execute(line);
+				Console.Write(shown.EndsWith("\n") ? shown : shown + "\n");
 			}
 			if (phone.Activities.Count == 0) Console.WriteLine("(the app has closed)");
 			server?.Stop();

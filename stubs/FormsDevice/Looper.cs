@@ -49,6 +49,12 @@ namespace FormsDevice
 			lock (gate) { timers.Add((DateTime.UtcNow + delay, work)); Monitor.PulseAll(gate); }
 		}
 
+		/// <summary>Drops the work and timers still pending, as when the app's process ends.</summary>
+		public void Clear()
+		{
+			lock (gate) { ready.Clear(); timers.Clear(); }
+		}
+
 		/// <summary>Runs work on the UI thread and waits for it; its exception reaches the caller.</summary>
 		public void Invoke(Action work)
 		{

@@ -80,12 +80,12 @@ namespace PelnoVo.AppTests
 					Assert.Contains(part, detail);
 				p.Tap("[fa-bars]");
 				p.Tap("Compartir");
-				Assert.Contains("share " + p.server.Address + "page/share?device=android&code=k101", TestIO.Log);
+				Assert.Contains(Phone.Share + p.server.Address + "page/share?device=android&code=k101", p.Intents);
 				p.Tap("[fa-bars]");
 				p.Tap("Introducción");
 				Assert.Contains("toast: Una joven herrera", p.Show());
 				p.Tap("banner1.png");
-				Assert.Contains("web " + p.server.Address + "page/promo", TestIO.Log);
+				Assert.Contains(Phone.View + p.server.Address + "page/promo", p.Intents);
 			}
 		}
 
@@ -121,7 +121,8 @@ namespace PelnoVo.AppTests
 				p.Tap("[Ep 2]");
 				p.Tap("Servidor B");
 				p.Tap("Reproducir ahora");
-				Assert.Contains("player Cartas al Mar - Ep 2 " + p.server.Address + "media/k103/1/0.mp4", TestIO.Log);
+				Assert.StartsWith(Phone.View + p.server.Address + "media/k103/1/0.mp4 title=Cartas al Mar - Ep 2 files=", p.Intents.Last());
+				if (p.Show().Contains("Dejado un comentario")) p.Tap("No");
 				Assert.Contains("Recientemente visto 2", p.Show());
 				Assert.Equal("Visto Ep 2", "Visto " + App.account.history[0].memo);
 			}
@@ -150,10 +151,10 @@ namespace PelnoVo.AppTests
 				p.Tap("Servidor A");
 				p.Tap("Descargar");
 				p.Until("Terminado");
-				Assert.Equal(3, TestIO.Files("k105_0_"));
+				Assert.Equal(3, Phone.Files("k105_0_"));
 				p.Tap("Bosque de Linternas - Ep 1");
 				p.Tap("Juega");
-				Assert.Contains("player Bosque de Linternas - 1 " + Path.Combine(TestIO.Folder, "1", "k105_0_0"), TestIO.Log);
+				Assert.StartsWith(Phone.View + Path.Combine(Phone.Downloads, "k105_0_0") + " title=Bosque de Linternas - 1 files=", p.Intents.Last());
 				p.Tap("Bosque de Linternas - Ep 1");
 				p.Tap("Descargar otra vez");
 				p.Until("Terminado");
@@ -161,10 +162,10 @@ namespace PelnoVo.AppTests
 				p.Tap("Borrar");
 				p.Tap("OK");
 				Assert.Empty(App.account.caches);
-				File.WriteAllText(Path.Combine(TestIO.Folder, "1", "k105.json"), "{}");
+				File.WriteAllText(Path.Combine(Phone.Downloads, "k105.json"), "{}");
 				p.Tap("[fa-times]");
 				p.Tap("OK");
-				Assert.Equal(new[] { "k105.json" }, Directory.GetFiles(Path.Combine(TestIO.Folder, "1")).Select(Path.GetFileName));
+				Assert.Equal(new[] { "k105.json" }, Directory.GetFiles(Phone.Downloads).Select(Path.GetFileName));
 			}
 		}
 
@@ -229,7 +230,7 @@ namespace PelnoVo.AppTests
 				p.Tap("[Registra una cuenta]");
 				Assert.DoesNotContain("[Login]", p.Until("rosa7"));
 
-				TestIO.Use();
+				Phone.NewStorage();
 				p.Start();
 				p.Tap("nav_4.png");
 				p.Tap("[Login]");
@@ -268,9 +269,9 @@ namespace PelnoVo.AppTests
 				Platform.Looper.Invoke(() => App.account.caches.Add(new Cache { title = "Sin empezar", code = "k103" }));
 				p.screen.Back();
 				p.Tap("Cancelar");
-				Assert.DoesNotContain("close", TestIO.Log);
+				Assert.NotEmpty(p.device.Activities);
 				p.Exit();
-				Assert.DoesNotContain("Sin empezar", File.ReadAllText(Path.Combine(TestIO.Folder, "account.json")));
+				Assert.DoesNotContain("Sin empezar", File.ReadAllText(Path.Combine(Phone.Folder, "files", "account.json")));
 			}
 		}
 

@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using FormsDevice;
 using PelnoVo.Server;
-using Plugin.Iconize;
-using Plugin.Iconize.Fonts;
 using Plugin.Permissions;
 using Xamarin.Forms;
 using Xunit;
@@ -14,40 +13,56 @@ using Xunit;
 namespace PelnoVo.AppTests
 {
 	/// <summary>
-	/// The app on the device stand-in against a fresh server: started as MainActivity does
-	/// (icons, LocalIO, the back key to Root), driven through the screen.
+	/// The app on the device stand-in against a fresh server, with a fresh storage: started from
+	/// its launcher (SplashActivity, MainActivity with the Android LocalIO), driven through the screen.
 	/// </summary>
 	public class Phone : IDisposable
 	{
+		public const string View = "android.intent.action.VIEW ", Share = "android.intent.action.SEND android.intent.extra.TEXT=";
+		public static string Folder;
 		public readonly AppServer server = AppServer.Start();
 		public Screen screen;
-
-		static Phone()
-		{
-			Iconize.With(new FontAwesomeModule());
-		}
+		public Device.Phone device;
 
 		public Phone(string permission = "granted")
 		{
 			WebIO.Server = server.Address;
 			CrossPermissions.Current.Setting = permission;
-			Platform.Init();
-			TestIO.Use();
+			NewStorage();
 			Start();
 		}
+
+		/// <summary>
+		/// A new install: the app's files, the download folder and the permission store in a new folder.
+		/// </summary>
+		public static void NewStorage()
+		{
+			Folder = Path.Combine(Path.GetTempPath(), "pelnovo-" + Guid.NewGuid().ToString("N"));
+			Environment.SetEnvironmentVariable("PELNOVO_FILES", Path.Combine(Folder, "files"));
+			Environment.SetEnvironmentVariable("PELNOVO_DOWNLOADS", Downloads);
+			Directory.CreateDirectory(Folder);
+			CrossPermissions.Current.StoreFile = Path.Combine(Folder, "permissions");
+		}
+
+		public static string Downloads => Path.Combine(Folder, "Download");
+
+		public static int Files(string prefix) => Directory.GetFiles(Downloads, prefix + "*").Length;
+
+		/// <summary>
+		/// The intents that went to other apps (browser, share, player), oldest first.
+		/// </summary>
+		public List<string> Intents => device.Intents;
 
 		/// <summary>
 		/// Starts the app again on the same files, as after closing it.
 		/// </summary>
 		public void Start()
 		{
-			Platform.Init();
 			App.DetailCodeNow = App.errorMessage = "";
 			App.isLocked = App.isIgnoreBackPress = false;
 			DetailPage.playLastRecordChapter = 0;
+			device = Device.Phone.Boot();
 			screen = Platform.Screen;
-			screen.BackHandler = () => App.root.OnBackPressed();
-			Platform.Run(() => new App());
 			for (int i = 0; i < 100 && App.root.isTapped; i++) Wait(0.05);
 		}
 
@@ -55,7 +70,14 @@ namespace PelnoVo.AppTests
 
 		public string Show() => screen.Show();
 
-		public void Tap(string text) => screen.Tap(screen.Find(text));
+		/// <summary>
+		/// A tap on the first line showing text, once it is there.
+		/// </summary>
+		public void Tap(string text)
+		{
+			Until(text);
+			screen.Tap(screen.Find(text));
+		}
 
 		public void Type(string entry, string text) => screen.Type(screen.Find(entry), text);
 
@@ -82,14 +104,15 @@ namespace PelnoVo.AppTests
 		}
 
 		/// <summary>
-		/// The back key on a tab page, then OK: the app closes.
+		/// The back key on a tab page (again when the announcement left the tab root), then OK: the app closes.
 		/// </summary>
 		public void Exit()
 		{
 			AfterAnnounce();
 			screen.Back();
+			if (!Show().Contains("Qué desea salir")) screen.Back();
 			Tap("OK");
-			Assert.Contains("close", TestIO.Log);
+			Assert.Empty(device.Activities);
 		}
 
 		/// <summary>

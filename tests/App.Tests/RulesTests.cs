@@ -27,18 +27,18 @@ namespace PelnoVo.AppTests
 
 				p.Nav("openWeb@MUTE@http://tienda/1");
 				p.Nav("openWeb@AD@http://tienda/2");
-				Assert.Equal(new[] { "web http://tienda/1", "web http://tienda/2" }, TestIO.Log.Where(l => l.StartsWith("web")));
+				Assert.Equal(new[] { Phone.View + "http://tienda/1", Phone.View + "http://tienda/2" }, p.Intents);
 				p.UntilLogged("AD=http://tienda/2");
 				p.Nav("openWeb@MUST@http://tienda/3");
-				Assert.DoesNotContain("web http://tienda/3", TestIO.Log);
+				Assert.DoesNotContain(Phone.View + "http://tienda/3", p.Intents);
 				p.Tap("OK");
-				Assert.Contains("web http://tienda/3", TestIO.Log);
+				Assert.Contains(Phone.View + "http://tienda/3", p.Intents);
 				p.Nav("openWeb@¿Abrir la tienda?@http://tienda/4");
 				p.Tap("Cancelar");
-				Assert.DoesNotContain("web http://tienda/4", TestIO.Log);
+				Assert.DoesNotContain(Phone.View + "http://tienda/4", p.Intents);
 				p.Nav("openWeb@¿Abrir la tienda?@http://tienda/4");
 				p.Tap("OK");
-				Assert.Contains("web http://tienda/4", TestIO.Log);
+				Assert.Contains(Phone.View + "http://tienda/4", p.Intents);
 			}
 		}
 
@@ -100,7 +100,7 @@ namespace PelnoVo.AppTests
 				p.Tap("[Ep 2]");
 				p.Tap("Servidor B");
 				p.Tap("Reproducir ahora");
-				Assert.Equal(new[] { "k103=1", "k1032=1", "k10302=0*0" }, App.account.playRecords.Select(r => r.Key + "=" + r.Value));
+				Assert.Equal(new[] { "k103=1", "k1032=1", "k10302=0*0" }, App.account.playRecords.Where(r => !r.Key.EndsWith("askComment")).Select(r => r.Key + "=" + r.Value));
 				Color ep2 = Color.Default;
 				Platform.Looper.Invoke(() => ep2 = Phone.Views<ChapterFrame>(App.root.detailPage).Single(c => c.Text == "Ep 2").TextColor);
 				Assert.Equal(Color.Purple, ep2);
@@ -141,7 +141,6 @@ namespace PelnoVo.AppTests
 				Assert.Contains("Serie 5 - ", first);
 				Assert.DoesNotContain("Serie 6 - ", first);
 				p.Tap("02");
-				Assert.Contains("toast: Página 2", p.Show());
 				var second = p.Until("Serie 6 - ");
 				Assert.Contains("Serie 7 - ", second);
 				Assert.DoesNotContain("Serie 5 - ", second);

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using FormsDevice;
 using PelnoVo;
 using PelnoVo.Server;
+using Xamarin.Forms;
 using Xunit;
 
 namespace PelnoVo.AppTests
@@ -40,7 +41,8 @@ namespace PelnoVo.AppTests
 		public async Task ADownloadShowsWaitingProgressPauseThenFinishedAndAFailedOneAsksToRetry()
 		{
 			Platform.Init();
-			TestIO.Use();
+			Phone.NewStorage();
+			DependencyService.RegisterSingleton<LocalIO>(new QuasaNex.Droid.AndroidIO(new Android.App.Activity()));
 			var video = await WebIO.shared.getVideoScript("k105", 0, 0, 2, 0);
 			var cache = new Cache { title = "Bosque de Linternas", code = "k105", chapter = 0, source = 0, hd = 2, _epName = "Ep 1", files = video.files, totalSeq = video.files.Count };
 			var failing = new Cache { title = "Bosque de Linternas", code = "k105", chapter = 1, _epName = "Ep 2", files = { new VideoFile { furl = server.Address + "missing" } }, totalSeq = 1 };
@@ -54,7 +56,7 @@ namespace PelnoVo.AppTests
 			cache.Redownload();
 			await Until(() => cache.isFinished);
 			Assert.Equal("Terminado", Status(cache));
-			Assert.Equal(3, TestIO.Files("k105_0_"));
+			Assert.Equal(3, Phone.Files("k105_0_"));
 
 			failing.Start();
 			await Until(() => failing.totalSeq == 999);

@@ -78,12 +78,13 @@ namespace QuasaNex.Droid
 		public string getDeviceName() => Android.OS.Build.Manufacturer + " " + Android.OS.Build.Model;
 
 		/// <summary>
-		/// The active network's type (0 mobile, 1 wifi), -1 with no network.
+		/// The video quality (hd) the connection allows: 2 on wifi, 1 on mobile data (a download then
+		/// asks first), 0 with no network.
 		/// </summary>
 		public int GetConnectionType()
 		{
 			var network = ((ConnectivityManager)activity.GetSystemService(Context.ConnectivityService)).ActiveNetworkInfo;
-			return network == null ? -1 : (int)network.Type;
+			return network == null ? 0 : network.Type == ConnectivityType.Wifi ? 2 : 1;
 		}
 
 		public void OpenWebBrowser(string url) => activity.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(url)));

@@ -9,7 +9,7 @@ namespace QuasaNex.Droid
 {
 	/// <summary>
 	/// The app's screen: Forms with the shared App, the Android LocalIO, the back key passed to Root,
-	/// and the comment prompt after the player returns.
+	/// and the detail page's comment prompt when the player started there returns.
 	/// </summary>
 	[Activity(Label = "JKAnimado", Theme = "@android:style/Theme.Black.NoTitleBar", ScreenOrientation = ScreenOrientation.Portrait, ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.KeyboardHidden | ConfigChanges.ScreenSize | ConfigChanges.SmallestScreenSize)]
 	public class MainActivity : Xamarin.Forms.Platform.Android.FormsAppCompatActivity
@@ -36,7 +36,7 @@ namespace QuasaNex.Droid
 			if (requestCode == AndroidIO.PlayerRequest)
 			{
 				App.isPlaying = false;
-				App.root.detailPage?.AfterWatch();
+				if (App.root.detailPage?.IsVisible == true) App.root.detailPage.AfterWatch();
 			}
 		}
 	}

@@ -1,0 +1,84 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace PelnoVo.AppTests
+{
+	/// <summary>
+	/// The start (job 1) from the launcher: the storage permission both ways, no server, the server's
+	/// location, the announcement and the full-screen ad.
+	/// </summary>
+	public class StartTests
+	{
+		[Fact]
+		public void J01_TheSplashOpensRootThenTheAnnouncementOnceAndTheFullScreenAd()
+		{
+			var console = Console.Out;
+			var output = new StringWriter();
+			Console.SetOut(TextWriter.Synchronized(output));
+			try
+			{
+				using (var p = new Phone())
+				{
+					Assert.IsType<QuasaNex.Droid.MainActivity>(Assert.Single(p.device.Activities));
+					Assert.Contains("nav_4.png", p.Until("Espadas del Alba"));
+					p.AfterAnnounce();
+					Assert.Contains("toast: Nuevos episodios todas las semanas", p.Show());
+					p.Wait(3.2);
+					Assert.Contains("[full-screen ad 'quasanex-interstitial' shown]", output.ToString());
+				}
+			}
+			finally
+			{
+				Console.SetOut(console);
+			}
+		}
+
+		[Fact]
+		public void J01_StorageDeniedShowsBothNoticesAndTheAppGoesOnThenAllowedIsKept()
+		{
+			using (var p = new Phone(null))
+			{
+				p.Tap("Deny");
+				Assert.Contains("no funcionará", p.Show());
+				p.Tap("OK");
+				p.Until("Espadas del Alba");
+				p.Start();
+				Assert.Contains("necesita ser leído", p.Show());
+				p.Tap("OK");
+				p.Tap("Allow");
+				p.Until("Espadas del Alba");
+				p.Start();
+				p.Until("Espadas del Alba");
+			}
+		}
+
+		[Fact]
+		public void J01_WithoutTheServerTheConnectionErrorShows()
+		{
+			using (var p = new Phone())
+			{
+				p.server.Stop();
+				p.Start();
+				Assert.Contains("Error de conexión", p.Show());
+			}
+		}
+
+		[Theory]
+		[InlineData("NA", "Este servicio no está disponible en su región")]
+		[InlineData("ES-update", "web {0}page/announce?action=update")]
+		public void J01_TheServersLocationLocksTheAppOrOpensTheAnnouncePage(string location, string shown)
+		{
+			Environment.SetEnvironmentVariable("PELNOVO_LOCATION", location);
+			try
+			{
+				using (var p = new Phone())
+					Assert.Contains(string.Format(shown, p.server.Address), p.Show());
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PELNOVO_LOCATION", null);
+			}
+		}
+	}
+}
