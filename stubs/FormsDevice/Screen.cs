@@ -258,7 +258,7 @@ namespace FormsDevice
 		void Add(StringBuilder sb, Item item)
 		{
 			items.Add(item);
-			sb.Append(items.Count).Append(". ").AppendLine(item.Text.Replace("\n", " / "));
+			sb.Append(items.Count).Append(". ").AppendLine(item.Text.Replace("\r", "").Replace("\n", " / "));
 		}
 
 		void Walk(Element e, StringBuilder sb, View scope = null, ListView list = null, int row = 0, Cell cell = null)
