@@ -43,9 +43,12 @@ namespace PelnoVo.AppTests
 				Assert.Contains("EPISODIOS", p.Show());
 				Assert.Equal("k103", App.DetailCodeNow);
 				p.Tap("nav_1.png");
-				p.server.Stop();
+				WebIO.Server = p.server.Address + "off";
 				p.TapAlbum("Espadas del Alba");
 				Assert.Contains("toast: Error de conexión", p.Show());
+				WebIO.Server = p.server.Address;
+				p.TapAlbum("Cartas al Mar");
+				p.Until("img/k103.jpg");
 			}
 		}
 
@@ -86,6 +89,9 @@ namespace PelnoVo.AppTests
 				Assert.Contains("toast: Una joven herrera", p.Show());
 				p.Tap("banner1.png");
 				Assert.Contains(Phone.View + p.server.Address + "page/promo", p.Intents);
+				p.Tap("nav_1.png");
+				p.TapAlbum("Espadas del Alba");
+				Assert.Contains("img/k101.jpg", p.Show());
 			}
 		}
 
@@ -199,17 +205,18 @@ namespace PelnoVo.AppTests
 				p.Type("(Su comentario：)", "Me gustó mucho");
 				p.Tap("[Comentario]");
 				Assert.Contains("Me gustó mucho", p.Until("toast: Comentario publicado"));
-				p.Tap("¡El episodio 23");
+				p.Tap("Totalmente de acuerdo");
+				Assert.Contains("Respuesta Invitado", p.Show());
 				p.Tap("〉Respuesta");
 				p.Type("(Su comentario：)", "Gracias");
 				p.Tap("[Comentario]");
 				Assert.Contains("Gracias", p.Until("toast: Respuesta publicada"));
-				p.Tap("¡El episodio 23");
+				p.Tap("Totalmente de acuerdo");
 				p.Tap("〉Bueno");
-				p.Until("Bueno:4   Malo: 0");
+				p.Until("Bueno: 2   Malo: 0");
 				p.Tap("¡El episodio 23");
 				p.Tap("〉Malo");
-				p.Until("Bueno:4   Malo: 1");
+				p.Until("Bueno:3   Malo: 1");
 			}
 		}
 
@@ -262,14 +269,14 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Cartas al Mar");
 				p.AfterAnnounce();
-				p.screen.Back();
-				Assert.Contains("Espadas del Alba", p.Show());
-				Platform.Looper.Invoke(() => App.account.caches.Add(new Cache { title = "Sin empezar", code = "k103" }));
 				p.screen.Back();
 				p.Tap("Cancelar");
 				Assert.NotEmpty(p.device.Activities);
+				p.TapAlbum("Cartas al Mar");
+				p.screen.Back();
+				Assert.Contains("Espadas del Alba", p.Show());
+				Platform.Looper.Invoke(() => App.account.caches.Add(new Cache { title = "Sin empezar", code = "k103" }));
 				p.Exit();
 				Assert.DoesNotContain("Sin empezar", File.ReadAllText(Path.Combine(Phone.Folder, "files", "account.json")));
 			}

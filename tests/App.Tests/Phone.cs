@@ -104,20 +104,18 @@ namespace PelnoVo.AppTests
 		}
 
 		/// <summary>
-		/// The back key on a tab page (again when the announcement left the tab root), then OK: the app closes.
+		/// The back key on a tab page once the announcement is in, then OK: the app closes.
 		/// </summary>
 		public void Exit()
 		{
 			AfterAnnounce();
 			screen.Back();
-			if (!Show().Contains("Qué desea salir")) screen.Back();
 			Tap("OK");
 			Assert.Empty(device.Activities);
 		}
 
 		/// <summary>
-		/// Waits for the start's server announcement (two seconds in): a link like it leaves the
-		/// tab root, so a back key before and after it acts differently.
+		/// Waits for the start's server announcement (two seconds in), so that it comes in no later step.
 		/// </summary>
 		public void AfterAnnounce()
 		{

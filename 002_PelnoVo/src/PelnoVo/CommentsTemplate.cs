@@ -167,7 +167,8 @@ namespace PelnoVo
 						return;
 					if (BindingContext == null) return;
 					if (!(BindingContext is Comment)) return;
-					var _comment = (Comment)BindingContext;
+					// A reply line hands its reply as the parameter; the comment's own block hands none.
+					var _comment = (o is Comment) ? (Comment)o : (Comment)BindingContext;
 					if (_comment == null) return;
 					if (_comment == null) return;
 					var action = await App.root.DisplayActionSheet(string.Format("Respuesta {0} ", _comment.author), "Cancelar", null, new string[] { "〉Respuesta", "〉Bueno", "〉Malo" });

@@ -61,6 +61,7 @@ namespace PelnoVo
                     
                     //評論
                     UpdateComments();
+                    previewImg.Source = App.detailAlbum.poster.img;
 
                     App.debugPoint = 900011;
                     //關注按鈕

@@ -75,6 +75,7 @@ namespace PelnoVo
 							App.detailAlbum =  await WebIO.shared.getAlbum(_code);
 							App.root.SetBusy(false,false);
 							if(App.detailAlbum == null){
+								App.DetailCodeNow = "";
 								App.root.NavTo("message@Error de conexión\nTal vez el mantenimiento del servidor\nInténtelo más tarde。@4000",true);
 							}else{
 								// The code is stored only after success, so a failed show is

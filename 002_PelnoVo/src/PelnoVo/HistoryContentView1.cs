@@ -59,9 +59,10 @@ namespace PelnoVo
 							App.detailAlbum = null;
 							App.detailAlbum =  await WebIO.shared.getAlbum(_code);
 							App.root.SetBusy(false,false);
-							// A null album means the fetch failed; the previous detail code is
-							// kept and an error message is shown.
+							// A null album means the fetch failed; no album is loaded now, so the
+							// detail code is cleared and an error message is shown.
 							if(App.detailAlbum == null){
+								App.DetailCodeNow = "";
 								App.root.NavTo("message@Error de conexión\nTal vez el mantenimiento del servidor\nInténtelo más tarde。@4000",true);
 							}else{
 								// The current code is only updated after a successful load, so a

@@ -135,6 +135,7 @@ namespace PelnoVo
 								App.root.SetBusy(false);
 								if (App.detailAlbum == null)
 								{
+									App.DetailCodeNow = "";
 									App.root.NavTo("message@Error de conexión\nTal vez el mantenimiento del servidor\nInténtelo más tarde。@4000", true);
 								}
 								else

@@ -448,8 +448,6 @@ namespace PelnoVo
 
 			lastLink = link;
 
-			isInRoot = false;
-
 				try{
 
 			if (link.IndexOf("@") >= 0)
@@ -512,6 +510,7 @@ namespace PelnoVo
 			}
 			else
 			{
+				isInRoot = false;
 				switch (link)
 				{
 
