@@ -47,8 +47,8 @@ namespace PelnoVo
 		public long totalSize;
 		/// <summary>
 		/// Progress of the file being fetched, 0 to 100; -1 until the server answers or the
-		/// transfer fails, -99 once
-		/// cancelled with no file fetched (such a download is dropped when the app closes).
+		/// transfer fails, -99 once cancelled with no file fetched (such a download is dropped when
+		/// the app closes).
 		/// </summary>
 		public int percent = -1;
 		public bool isFinished;
@@ -82,7 +82,7 @@ namespace PelnoVo
 
 		public void Start()
 		{
-			cts?.Cancel();
+			if (cts != null) cts.Cancel();
 			var token = (cts = new CancellationTokenSource()).Token;
 			isPause = false;
 			running = true;
@@ -164,7 +164,7 @@ namespace PelnoVo
 
 		void Stop()
 		{
-			cts?.Cancel();
+			if (cts != null) cts.Cancel();
 			cts = null;
 			running = false;
 		}

@@ -22,7 +22,8 @@ namespace PelnoVo
 		/// </summary>
 		public static int ToInt(string s)
 		{
-			int.TryParse(s == null ? "" : s.Trim(), out int v);
+			int v;
+			int.TryParse(s == null ? "" : s.Trim(), out v);
 			return v;
 		}
 	}

@@ -177,7 +177,7 @@ namespace PelnoVo
 				{
 					int k = Children.IndexOf((View)child);
 					SelectedSegment = k;
-					ItemTapped?.Invoke(this, k);
+					if (ItemTapped != null) ItemTapped(this, k);
 				})
 			});
 			SelectedSegment = selectedSegment;

@@ -28,7 +28,7 @@ namespace PelnoVo
 		{
 			try
 			{
-				var content = body is string line ? new StringContent(line) : new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
+				var content = body is string ? new StringContent((string)body) : new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
 				using (var answer = await http.PostAsync((server ?? Server).TrimEnd('/') + "/" + name, content))
 				{
 					return answer.IsSuccessStatusCode ? await answer.Content.ReadAsStringAsync() : null;
@@ -68,7 +68,7 @@ namespace PelnoVo
 		public AppConfig getConfig(bool useHttp = false)
 		{
 			var server = useHttp ? Server.Replace("https://", "http://") : Server;
-			var body = new { username = App.account?.username ?? "", md5secret = App.account?.md5secret ?? "" };
+			var body = App.account == null ? new { username = "", md5secret = "" } : new { username = App.account.username ?? "", md5secret = App.account.md5secret ?? "" };
 			return Task.Run(() => Call<AppConfig>("config", body, server)).Result;
 		}
 
@@ -122,12 +122,13 @@ namespace PelnoVo
 		public async Task<Video> getVideo(string code, int chapter, int source, int hd, int part)
 		{
 			var answer = await Call<JObject>("video", new { code, chapter, source, hd, part });
-			if (answer?["error"] != null)
+			if (answer == null) return null;
+			if (answer["error"] != null)
 			{
 				App.errorMessage = (string)answer["error"];
 				return null;
 			}
-			return answer?.ToObject<Video>();
+			return answer.ToObject<Video>();
 		}
 
 		/// <summary>
