@@ -5,7 +5,7 @@ namespace Com.Privotix.Ads
 {
 	/// <summary>
 	/// The size of a banner, passed to PrivotixBanner. The Java class is final, so its members are
-	/// bound without connectors. Banner reads the Java constant BANNER; the constructor makes any size.
+	/// bound without connectors. Banner reads the Java constant BANNER.
 	/// </summary>
 	[Register ("com/privotix/ads/PrivotixAdSize", DoNotGenerateAcw=true)]
 	public sealed class PrivotixAdSize : global::Java.Lang.Object
@@ -33,19 +33,6 @@ namespace Com.Privotix.Ads
 					BANNER_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "BANNER", "Lcom/privotix/ads/PrivotixAdSize;");
 				return global::Java.Lang.Object.GetObject<global::Com.Privotix.Ads.PrivotixAdSize> (JNIEnv.GetStaticObjectField (class_ref, BANNER_jfieldId), JniHandleOwnership.TransferLocalRef);
 			}
-		}
-
-		static IntPtr id_ctor_II;
-		[Register (".ctor", "(II)V", "")]
-		public unsafe PrivotixAdSize (int p0, int p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
-		{
-			if (id_ctor_II == IntPtr.Zero)
-				id_ctor_II = JNIEnv.GetMethodID (class_ref, "<init>", "(II)V");
-			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0);
-			__args [1] = new JValue (p1);
-			SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_II, __args), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_II, __args);
 		}
 
 		static IntPtr id_getWidth;

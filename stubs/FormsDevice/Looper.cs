@@ -17,9 +17,6 @@ namespace FormsDevice
 		int pendingAsync;
 		DateTime lastWork = DateTime.UtcNow;
 
-		/// <summary>Failures thrown by UI work (an Android app would crash); printed and kept.</summary>
-		public readonly List<Exception> Errors = new List<Exception>();
-
 		public Looper()
 		{
 			thread = new Thread(Loop) { IsBackground = true, Name = "main" };
@@ -106,7 +103,7 @@ namespace FormsDevice
 					}
 				}
 				try { work(); }
-				catch (Exception e) { Console.Error.WriteLine("[UI] " + e); lock (gate) Errors.Add(e); }
+				catch (Exception e) { Console.Error.WriteLine("[UI] " + e); }
 				finally { lock (gate) { running = false; lastWork = DateTime.UtcNow; } }
 			}
 		}

@@ -35,15 +35,6 @@ namespace FormsDevice
 			Screen = new Screen(width, height);
 		}
 
-		/// <summary>Creates the app on the UI thread, loads and starts it, and waits until the screen settles.</summary>
-		public static Application Run(Func<Application> create)
-		{
-			Application app = null;
-			Looper.Invoke(() => { app = create(); LoadApplication(app); app.SendStart(); });
-			Screen.Settle();
-			return app;
-		}
-
 		/// <summary>Makes app current and shows its MainPage (and any later one) at the screen's size.</summary>
 		public static void LoadApplication(Application app)
 		{

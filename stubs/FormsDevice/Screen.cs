@@ -272,7 +272,6 @@ namespace FormsDevice
 				{
 					sb.AppendLine("-- row " + (i + 1));
 					if (rows[i] is ViewCell vc) Part(vc.View, l, sb, i, vc, vc.Height > 0 ? vc.Height : l.RowHeight);
-					else if (rows[i] is TextCell tc) Add(sb, new Item { Text = Join(tc.Text, tc.Detail), List = l, Row = i, Cell = tc });
 				}
 				Part(l.FooterElement as View, l, sb);
 				return;
@@ -299,10 +298,9 @@ namespace FormsDevice
 				case Label l: var t = l.Text ?? l.FormattedText?.ToString(); return string.IsNullOrEmpty(t) ? null : t;
 				case Button b: return "[" + b.Text + "]" + (b.IsEnabled ? "" : " (off)");
 				case Entry en: return "entry: " + (string.IsNullOrEmpty(en.Text) ? "(" + en.Placeholder + ")" : en.IsPassword ? new string('*', en.Text.Length) : en.Text);
-				case Editor ed: return "editor: " + ed.Text;
 				case Picker p: return "picker: " + (p.SelectedIndex >= 0 ? p.Items[p.SelectedIndex] : p.Title ?? "-") + " of " + string.Join(", ", p.Items);
 				case Image i: return "image " + Source(i.Source);
-				case WebView w: return "web " + ((w.Source as UrlWebViewSource)?.Url ?? (w.Source as HtmlWebViewSource)?.Html);
+				case WebView w: return "web " + (w.Source as UrlWebViewSource)?.Url;
 				case ActivityIndicator a: return a.IsRunning ? "(loading)" : null;
 				case ProgressBar pb: return "progress " + Math.Round(pb.Progress * 100) + "%";
 				default: return null;

@@ -38,7 +38,6 @@ namespace Android.App
 		protected Activity (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 
 		public Intent Intent { get; set; }
-		public bool IsFinishing { get; internal set; }
 
 		public void StartActivity (Type type) => StartActivity (new Intent (this, type));
 		public void StartActivity (Intent intent) => ActivityHost.Current.Start (this, intent, -1);
@@ -134,7 +133,6 @@ namespace Android.App
 		{
 			if (!stack.Contains (a))
 				return;
-			a.IsFinishing = true;
 			var wasTop = a == Top;
 			if (wasTop)
 				Call (a, "onPause", "()V");
@@ -200,8 +198,6 @@ namespace Android.Content
 			extras [name] = value;
 			return this;
 		}
-
-		public string GetStringExtra (string name) => extras.TryGetValue (name, out var v) ? v : null;
 
 		public override string ToString () => string.Join (" ", new [] { Action ?? Component?.Name, Data?.ToString () }.Concat (extras.Select (e => e.Key + "=" + e.Value)).Where (s => s != null));
 	}
@@ -363,11 +359,10 @@ namespace Jni
 	[JavaClass ("android/location/Location")]
 	public class JLocation : JObject
 	{
-		public string Provider;
 		public double Latitude, Longitude;
 
 		[Java ("<init>", "(Ljava/lang/String;)V")]
-		public void Init (string provider) => Provider = provider;
+		public void Init (string provider) { }
 		[Java ("()D")]
 		public double getLatitude () => Latitude;
 		[Java ("(D)V")]

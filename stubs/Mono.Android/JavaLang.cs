@@ -169,8 +169,7 @@ namespace Java.Interop
 	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor)]
 	public sealed class JavaTypeParametersAttribute : Attribute
 	{
-		public JavaTypeParametersAttribute (string[] typeParameters) { TypeParameters = typeParameters; }
-		public string[] TypeParameters { get; }
+		public JavaTypeParametersAttribute (string[] typeParameters) { }
 	}
 }
 

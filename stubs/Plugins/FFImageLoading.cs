@@ -3,8 +3,6 @@ namespace FFImageLoading.Forms.Droid
 {
 	public static class CachedImageRenderer
 	{
-		public static bool? FastRenderers { get; private set; }
-
-		public static void Init(bool? enableFastRenderer) => FastRenderers = enableFastRenderer;
+		public static void Init(bool? enableFastRenderer) { }
 	}
 }
