@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using FormsDevice;
+using Xamarin.Forms;
 using Xunit;
 
 namespace PelnoVo.AppTests
@@ -39,12 +40,12 @@ namespace PelnoVo.AppTests
 				var home = p.Show();
 				Assert.True(home.IndexOf("Espadas del Alba") < home.IndexOf("Cartas al Mar"));
 				Assert.Contains("-- row 2", home);
-				p.TapAlbum("Cartas al Mar");
+				p.Tap("Cartas al Mar");
 				Assert.Contains("EPISODIOS", p.Show());
 				Assert.Equal("k103", App.DetailCodeNow);
 				p.Tap("nav_1.png");
 				p.server.Stop();
-				p.TapAlbum("Espadas del Alba");
+				p.Tap("Espadas del Alba");
 				Assert.Contains("toast: Error de conexión", p.Show());
 			}
 		}
@@ -74,7 +75,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Espadas del Alba");
+				p.Tap("Espadas del Alba");
 				var detail = p.Show();
 				foreach (var part in new[] { "Espadas del Alba", "img/k101.jpg", "[Ep 14]", "[Ep 23]", "img/banner1.png", "#1 Lucia", "#2 Invitado" })
 					Assert.Contains(part, detail);
@@ -94,7 +95,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Café de Medianoche");
+				p.Tap("Café de Medianoche");
 				p.Tap("[fa-bookmark-o]");
 				p.Tap("OK");
 				p.Tap("[fa-bookmark]");
@@ -117,11 +118,15 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Cartas al Mar");
+				p.Tap("Cartas al Mar");
 				p.Tap("[Ep 2]");
 				p.Tap("Servidor B");
 				p.Tap("Reproducir ahora");
 				Assert.StartsWith(Phone.View + p.server.Address + "media/k103/1/0.mp4 title=Cartas al Mar - Ep 2 files=", p.Intents.Last());
+				Assert.Equal(new[] { "k103=1", "k1032=1", "k10302=0*0" }, App.account.playRecords.Where(r => !r.Key.EndsWith("askComment")).Select(r => r.Key + "=" + r.Value));
+				Color ep2 = Color.Default;
+				Platform.Looper.Invoke(() => ep2 = Phone.Views<ChapterFrame>(App.root.detailPage).Single(c => c.Text == "Ep 2").TextColor);
+				Assert.Equal(Color.Purple, ep2);
 				if (p.Show().Contains("Dejado un comentario")) p.Tap("No");
 				Assert.Contains("Recientemente visto 2", p.Show());
 				Assert.Equal("Visto Ep 2", "Visto " + App.account.history[0].memo);
@@ -133,7 +138,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Cartas al Mar");
+				p.Tap("Cartas al Mar");
 				p.Tap("[Ep 3]");
 				p.Tap("Informar sobre");
 				p.Tap("Velocidad lenta");
@@ -146,7 +151,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Bosque de Linternas");
+				p.Tap("Bosque de Linternas");
 				p.Tap("[Ep 1]");
 				p.Tap("Servidor A");
 				p.Tap("Descargar");
@@ -174,7 +179,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Cartas al Mar");
+				p.Tap("Cartas al Mar");
 				p.Tap("[Ep 4]");
 				p.Tap("Servidor B");
 				p.Tap("Cancelar");
@@ -194,7 +199,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Espadas del Alba");
+				p.Tap("Espadas del Alba");
 				p.Tap("COMENTARIOS");
 				p.Type("(Su comentario：)", "Me gustó mucho");
 				p.Tap("[Comentario]");
@@ -218,7 +223,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Café de Medianoche");
+				p.Tap("Café de Medianoche");
 				p.Tap("[fa-bookmark-o]");
 				p.Tap("OK");
 				p.Tap("nav_4.png");
@@ -262,7 +267,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Cartas al Mar");
+				p.Tap("Cartas al Mar");
 				p.AfterAnnounce();
 				p.screen.Back();
 				Assert.Contains("Espadas del Alba", p.Show());

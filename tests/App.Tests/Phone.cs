@@ -33,10 +33,12 @@ namespace PelnoVo.AppTests
 		}
 
 		/// <summary>
-		/// A new install: the app's files, the download folder and the permission store in a new folder.
+		/// A new install: the app's files, the download folder and the permission store in a new folder
+		/// (the last one is deleted).
 		/// </summary>
 		public static void NewStorage()
 		{
+			DeleteStorage();
 			Folder = Path.Combine(Path.GetTempPath(), "pelnovo-" + Guid.NewGuid().ToString("N"));
 			Environment.SetEnvironmentVariable("PELNOVO_FILES", Path.Combine(Folder, "files"));
 			Environment.SetEnvironmentVariable("PELNOVO_DOWNLOADS", Downloads);
@@ -66,7 +68,19 @@ namespace PelnoVo.AppTests
 			for (int i = 0; i < 100 && App.root.isTapped; i++) Wait(0.05);
 		}
 
-		public void Dispose() => server.Stop();
+		public void Dispose()
+		{
+			server.Stop();
+			DeleteStorage();
+		}
+
+		/// <summary>
+		/// Deletes the storage, with the files downloaded there.
+		/// </summary>
+		public static void DeleteStorage()
+		{
+			if (Folder != null && Directory.Exists(Folder)) Directory.Delete(Folder, true);
+		}
 
 		public string Show() => screen.Show();
 
@@ -139,15 +153,6 @@ namespace PelnoVo.AppTests
 			IEnumerable<Element> children = e is ListView l ? new[] { l.HeaderElement } : ((IElementController)e).LogicalChildren;
 			foreach (var child in children.Where(c => c != null))
 				foreach (var v in Views<T>(child)) yield return v;
-		}
-
-		/// <summary>
-		/// A tap on an album tile of the home or catalog list, once it is there.
-		/// </summary>
-		public void TapAlbum(string title)
-		{
-			Until(title);
-			Tap(title);
 		}
 	}
 }

@@ -1,13 +1,12 @@
 using System.Linq;
 using FormsDevice;
-using Xamarin.Forms;
 using Xunit;
 
 namespace PelnoVo.AppTests
 {
 	/// <summary>
-	/// The rules the jobs rest on: NavTo's links, LoginPopup's register checks, SourcePick's play
-	/// records, the episode grid and its picker, the downloads tab's pages.
+	/// The rules the jobs rest on: NavTo's links, LoginPopup's register checks, the episode grid and
+	/// its picker, the downloads tab's pages.
 	/// </summary>
 	public class RulesTests
 	{
@@ -60,6 +59,7 @@ namespace PelnoVo.AppTests
 				p.Nav("new", false);
 				Assert.True(App.root.menuPage.IsVisible);
 				p.Nav("list", false);
+				p.Until("Robots de Barrio");
 				Platform.Looper.Invoke(() => App.root.ChangeView(App.root.menuPage));
 				p.Nav("list", false);
 				Assert.True(App.root.catalogPage.IsVisible);
@@ -92,27 +92,11 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void PlayingKeepsTheAlbumsChapterAndMarksTheEpisodeAndItsSource()
-		{
-			using (var p = new Phone())
-			{
-				p.TapAlbum("Cartas al Mar");
-				p.Tap("[Ep 2]");
-				p.Tap("Servidor B");
-				p.Tap("Reproducir ahora");
-				Assert.Equal(new[] { "k103=1", "k1032=1", "k10302=0*0" }, App.account.playRecords.Where(r => !r.Key.EndsWith("askComment")).Select(r => r.Key + "=" + r.Value));
-				Color ep2 = Color.Default;
-				Platform.Looper.Invoke(() => ep2 = Phone.Views<ChapterFrame>(App.root.detailPage).Single(c => c.Text == "Ep 2").TextColor);
-				Assert.Equal(Color.Purple, ep2);
-			}
-		}
-
-		[Fact]
 		public void TheGridEndsAtTheNewestOrPickedEpisodeInRangesOfTenAndFewEpisodesFillOneRow()
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Espadas del Alba");
+				p.Tap("Espadas del Alba");
 				Assert.Equal(Enumerable.Range(14, 10).Select(n => "[Ep " + n + "]"), Grid(p));
 				p.Tap("EPISODIOS");
 				Assert.Equal(new[] { "Ep 1 ~ 10 ", "Ep 11 ~ 20 ", "Ep 21 ~ 23 " }, p.Show().Split('\n').Skip(1).Take(3).Select(l => l.Substring(l.IndexOf(' ') + 1)));
@@ -120,7 +104,7 @@ namespace PelnoVo.AppTests
 				Assert.Equal(Enumerable.Range(11, 10).Select(n => "[Ep " + n + "]"), Grid(p));
 
 				p.Tap("Espadas del Alba");
-				p.TapAlbum("Bosque de Linternas");
+				p.Tap("Bosque de Linternas");
 				Assert.Equal(new[] { "[-]", "[-]", "[Ep 1]", "[Ep 2]", "[Ep 3]" }, Grid(p));
 			}
 		}

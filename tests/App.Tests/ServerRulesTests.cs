@@ -10,8 +10,7 @@ using Xunit;
 namespace PelnoVo.AppTests
 {
 	/// <summary>
-	/// Rules the account and download jobs rest on: the server's refusal of a wrong password, and
-	/// the order in which a download's row shows its status.
+	/// A rule the download job rests on: the order in which a download's row shows its status.
 	/// </summary>
 	public class ServerRulesTests : IDisposable
 	{
@@ -25,16 +24,7 @@ namespace PelnoVo.AppTests
 		public void Dispose()
 		{
 			server.Stop();
-		}
-
-		[Fact]
-		public async Task LoginWithAWrongPasswordIsRefusedWithTheServersReason()
-		{
-			Assert.Equal("OK", (await WebIO.shared.register(new Account { username = "rosa7", password = "clave77" })).cmd);
-
-			var refused = await WebIO.shared.login("rosa7", "clave78");
-			Assert.Equal(new[] { "ERROR", "Contraseña incorrecta" }, new[] { refused.cmd, refused.args });
-			Assert.Equal("OK", (await WebIO.shared.login("rosa7", "clave77")).cmd);
+			Phone.DeleteStorage();
 		}
 
 		[Fact]

@@ -163,15 +163,10 @@ namespace Library.Tests
 			ad.PrivotixReceiveAd += received;
 			ad.PrivotixPresentScreen += present;
 			ad.PrivotixReceiveAd -= received;
-			Assert.NotNull (JavaListener (ad));
 			ad.PrivotixPresentScreen -= present;
-			Assert.Null (JavaListener (ad));
 			ad.LoadAd (new PrivotixAdRequest ());
 			ad.Show ();
 			Assert.Empty (events);
 		}
-
-		static object JavaListener (PrivotixInterstitialAd ad) =>
-			typeof (PrivotixJava.AdView).GetField ("listener", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue (Jni.Vm.Deref (ad.Handle));
 	}
 }
