@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using FormsDevice;
+using Xamarin.Forms;
 using Xunit;
 
 namespace PelnoVo.AppTests
@@ -39,15 +40,15 @@ namespace PelnoVo.AppTests
 				var home = p.Show();
 				Assert.True(home.IndexOf("Espadas del Alba") < home.IndexOf("Cartas al Mar"));
 				Assert.Contains("-- row 2", home);
-				p.TapAlbum("Cartas al Mar");
+				p.Tap("Cartas al Mar");
 				Assert.Contains("EPISODIOS", p.Show());
 				Assert.Equal("k103", App.DetailCodeNow);
 				p.Tap("nav_1.png");
 				WebIO.Server = p.server.Address + "off";
-				p.TapAlbum("Espadas del Alba");
+				p.Tap("Espadas del Alba");
 				Assert.Contains("toast: Error de conexión", p.Show());
 				WebIO.Server = p.server.Address;
-				p.TapAlbum("Cartas al Mar");
+				p.Tap("Cartas al Mar");
 				p.Until("img/k103.jpg");
 			}
 		}
@@ -77,7 +78,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Espadas del Alba");
+				p.Tap("Espadas del Alba");
 				var detail = p.Show();
 				foreach (var part in new[] { "Espadas del Alba", "img/k101.jpg", "[Ep 14]", "[Ep 23]", "img/banner1.png", "#1 Lucia", "#2 Invitado" })
 					Assert.Contains(part, detail);
@@ -90,7 +91,7 @@ namespace PelnoVo.AppTests
 				p.Tap("banner1.png");
 				Assert.Contains(Phone.View + p.server.Address + "page/promo", p.Intents);
 				p.Tap("nav_1.png");
-				p.TapAlbum("Espadas del Alba");
+				p.Tap("Espadas del Alba");
 				Assert.Contains("img/k101.jpg", p.Show());
 			}
 		}
@@ -100,7 +101,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Café de Medianoche");
+				p.Tap("Café de Medianoche");
 				p.Tap("[fa-bookmark-o]");
 				p.Tap("OK");
 				p.Tap("[fa-bookmark]");
@@ -123,11 +124,15 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Cartas al Mar");
+				p.Tap("Cartas al Mar");
 				p.Tap("[Ep 2]");
 				p.Tap("Servidor B");
 				p.Tap("Reproducir ahora");
 				Assert.StartsWith(Phone.View + p.server.Address + "media/k103/1/0.mp4 title=Cartas al Mar - Ep 2 files=", p.Intents.Last());
+				Assert.Equal(new[] { "k103=1", "k1032=1", "k10302=0*0" }, App.account.playRecords.Where(r => !r.Key.EndsWith("askComment")).Select(r => r.Key + "=" + r.Value));
+				Color ep2 = Color.Default;
+				Platform.Looper.Invoke(() => ep2 = Phone.Views<ChapterFrame>(App.root.detailPage).Single(c => c.Text == "Ep 2").TextColor);
+				Assert.Equal(Color.Purple, ep2);
 				if (p.Show().Contains("Dejado un comentario")) p.Tap("No");
 				Assert.Contains("Recientemente visto 2", p.Show());
 				Assert.Equal("Visto Ep 2", "Visto " + App.account.history[0].memo);
@@ -139,7 +144,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Cartas al Mar");
+				p.Tap("Cartas al Mar");
 				p.Tap("[Ep 3]");
 				p.Tap("Informar sobre");
 				p.Tap("Velocidad lenta");
@@ -152,7 +157,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Bosque de Linternas");
+				p.Tap("Bosque de Linternas");
 				p.Tap("[Ep 1]");
 				p.Tap("Servidor A");
 				p.Tap("Descargar");
@@ -180,7 +185,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Cartas al Mar");
+				p.Tap("Cartas al Mar");
 				p.Tap("[Ep 4]");
 				p.Tap("Servidor B");
 				p.Tap("Cancelar");
@@ -200,7 +205,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Espadas del Alba");
+				p.Tap("Espadas del Alba");
 				p.Tap("COMENTARIOS");
 				p.Type("(Su comentario：)", "Me gustó mucho");
 				p.Tap("[Comentario]");
@@ -225,7 +230,7 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.TapAlbum("Café de Medianoche");
+				p.Tap("Café de Medianoche");
 				p.Tap("[fa-bookmark-o]");
 				p.Tap("OK");
 				p.Tap("nav_4.png");
@@ -273,7 +278,7 @@ namespace PelnoVo.AppTests
 				p.screen.Back();
 				p.Tap("Cancelar");
 				Assert.NotEmpty(p.device.Activities);
-				p.TapAlbum("Cartas al Mar");
+				p.Tap("Cartas al Mar");
 				p.screen.Back();
 				Assert.Contains("Espadas del Alba", p.Show());
 				Platform.Looper.Invoke(() => App.account.caches.Add(new Cache { title = "Sin empezar", code = "k103" }));
