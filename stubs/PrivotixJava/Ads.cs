@@ -60,12 +60,17 @@ namespace PrivotixJava
 	public class PrivotixAdRequest : JObject
 	{
 		const string R = "Lcom/privotix/ads/PrivotixAdRequest;";
+		int age;
 		JDate birthday;
 		Gender gender = Gender.UNKNOWN;
 		JLocation location;
 		readonly HashSet<object> keywords = new HashSet<object> (), testDevices = new HashSet<object> ();
 		readonly Dictionary<object, object> publisherExtraData = new Dictionary<object, object> ();
 
+		[Java ("()I")]
+		public int getAge () => age;
+		[Java ("(I)V")]
+		public void setAge (int value) => age = value;
 		[Java ("()Ljava/util/Date;")]
 		public JDate getBirthday () => birthday;
 		[Java ("(Ljava/util/Date;)" + R)]
@@ -82,12 +87,16 @@ namespace PrivotixJava
 		public PrivotixAdRequest addKeyword (string keyword) { keywords.Add (keyword); return this; }
 		[Java ("(Ljava/util/Set;)" + R)]
 		public PrivotixAdRequest addKeywords (HashSet<object> values) { keywords.UnionWith (values); return this; }
+		[Java ("(Ljava/util/Set;)" + R)]
+		public PrivotixAdRequest setKeywords (HashSet<object> values) { keywords.Clear (); return addKeywords (values); }
 		[Java ("()Landroid/location/Location;")]
 		public JLocation getLocation () => location;
 		[Java ("(Landroid/location/Location;)" + R)]
 		public PrivotixAdRequest setLocation (JLocation value) { location = value; return this; }
 		[Java ("(Ljava/lang/String;)" + R)]
 		public PrivotixAdRequest addTestDevice (string id) { testDevices.Add (id); return this; }
+		[Java ("(Ljava/util/Set;)" + R)]
+		public PrivotixAdRequest setTestDevices (HashSet<object> ids) { testDevices.Clear (); testDevices.UnionWith (ids); return this; }
 		[Java ("(Ljava/lang/String;)Z")]
 		public bool isTestDevice (string id) => testDevices.Contains (id);
 		[Java ("(Ljava/lang/String;Ljava/lang/String;)" + R)]
@@ -229,6 +238,7 @@ namespace PrivotixJava
 		const string Code = "Lcom/privotix/ads/PrivotixAdRequest$PrivotixErrorCode;";
 		string adId;
 		int count, next;
+		bool loading;
 		JObject listener;
 		readonly List<PrivotixNativeAd> ads = new List<PrivotixNativeAd> ();
 
@@ -236,8 +246,14 @@ namespace PrivotixJava
 		public void Init (JActivity activity, string adId, int count) { this.adId = adId; this.count = count; }
 		[Java ("(Lcom/privotix/ads/PrivotixNativeAdsManager$Listener;)V")]
 		public void setListener (JObject value) => listener = value;
+		[Java ("()Z")]
+		public bool isLoading () => loading;
+		[Java ("()Z")]
+		public bool isReady () => ads.Count > 0;
 		[Java ("()I")]
 		public int getUniqueNativeAdCount () => ads.Count;
+		[Java ("()V")]
+		public void loadAds () => loadAds (new PrivotixAdRequest ());
 
 		[Java ("(Lcom/privotix/ads/PrivotixAdRequest;)V")]
 		public void loadAds (PrivotixAdRequest request)
@@ -249,8 +265,10 @@ namespace PrivotixJava
 				listener?.Call ("onPrivotixFailedToReceiveAds", "(" + Code + ")V", PrivotixErrorCode.INVALID_REQUEST);
 				return;
 			}
+			loading = true;
 			for (int i = 0; i < count; i++)
 				new DownLoadNativeAds (this, i).download ();
+			loading = false;
 			listener?.Call ("onPrivotixReceiveAds", "()V");
 		}
 
