@@ -163,9 +163,20 @@ namespace PelnoVo.AppTests
 				p.Tap("Descargar");
 				p.Until("Terminado");
 				Assert.Equal(3, Phone.Files("k105_0_"));
+				p.Tap("nav_1.png");
+				p.Tap("Espadas del Alba");
+				p.Tap("nav_5.png");
 				p.Tap("Bosque de Linternas - Ep 1");
 				p.Tap("Juega");
 				Assert.StartsWith(Phone.View + Path.Combine(Phone.Downloads, "k105_0_0") + " title=Bosque de Linternas - 1 files=", p.Intents.Last());
+				p.Tap("nav_1.png");
+				p.Tap("Bosque de Linternas");
+				p.Until("img/k105.jpg");
+				p.Tap("[Ep 1]");
+				p.Tap("Servidor A");
+				p.Tap("Cancelar");
+				p.Tap("Descargar");
+				p.Until("Terminado");
 				p.Tap("Bosque de Linternas - Ep 1");
 				p.Tap("Descargar otra vez");
 				p.Until("Terminado");
@@ -205,11 +216,15 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				p.Tap("Espadas del Alba");
+				p.Tap("Robots de Barrio");
 				p.Tap("COMENTARIOS");
 				p.Type("(Su comentario：)", "Me gustó mucho");
 				p.Tap("[Comentario]");
-				Assert.Contains("Me gustó mucho", p.Until("toast: Comentario publicado"));
+				var shown = p.Until("toast: Comentario publicado");
+				Assert.Contains("Me gustó mucho", shown);
+				Assert.DoesNotContain("se el primer comentario", shown);
+				p.Tap("nav_1.png");
+				p.Tap("Espadas del Alba");
 				p.Tap("Totalmente de acuerdo");
 				Assert.Contains("Respuesta Invitado", p.Show());
 				p.Tap("〉Respuesta");

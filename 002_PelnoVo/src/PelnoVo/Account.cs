@@ -90,28 +90,28 @@ namespace PelnoVo
 
 		/// <summary>
 		/// Starts downloading the video's files as a new entry at the top of the downloads; an
-		/// earlier download of the same episode is stopped and replaced.
+		/// earlier download of the same episode is stopped and started again in its place.
 		/// </summary>
 		public void AddCache(Video video, Album album, string code, int chapter, int source, int hd, string epName)
 		{
-			foreach (var old in caches.Where(c => c.code == code && c.chapter == chapter).ToList())
+			var cache = caches.FirstOrDefault(c => c.code == code && c.chapter == chapter);
+			if (cache == null)
 			{
-				old.Cancle();
-				caches.Remove(old);
+				cache = new Cache { title = album.titleEx, img = album.poster_s.img, code = code, chapter = chapter, _epName = epName };
+				caches.Insert(0, cache);
 			}
-			var cache = new Cache
+			else
 			{
-				title = album.titleEx,
-				img = album.poster_s.img,
-				code = code,
-				chapter = chapter,
-				source = source,
-				hd = hd,
-				_epName = epName,
-				files = video.files,
-				totalSeq = video.files.Count
-			};
-			caches.Insert(0, cache);
+				cache.Cancle();
+				cache.isFinished = false;
+				cache.doneSeq = 0;
+				cache.totalSize = 0;
+				cache.percent = -1;
+			}
+			cache.source = source;
+			cache.hd = hd;
+			cache.files = video.files;
+			cache.totalSeq = video.files.Count;
 			cache.Start();
 		}
 	}

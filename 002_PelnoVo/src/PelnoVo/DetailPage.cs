@@ -45,6 +45,7 @@ namespace PelnoVo
         public void UpdateComments(bool isClear = false)
         {
             listview.ItemsSource = App.detailAlbum.comments;
+            footerLabel.Text = App.detailAlbum.comments.Count == 0 ? "se el primer comentario" : "";
         }
 
         public void _Show(bool show)

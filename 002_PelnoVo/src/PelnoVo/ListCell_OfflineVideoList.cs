@@ -66,7 +66,6 @@ namespace PelnoVo
 									// The player episode is one-based while the stored chapter is
 									// zero-based, e.g. chapter 0 plays as episode 1.
 									App.playerEP = item.chapter+1;
-									App.DetailCodeNow = item.code;
 									App.playerTitle = item.title +" - "+App.playerEP.ToString();
 									// The watch record is keyed by show code and holds the
 									// zero-based chapter as text.
