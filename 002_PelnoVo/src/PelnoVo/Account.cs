@@ -102,11 +102,7 @@ namespace PelnoVo
 			}
 			else
 			{
-				cache.Cancle();
-				cache.isFinished = false;
-				cache.doneSeq = 0;
-				cache.totalSize = 0;
-				cache.percent = -1;
+				cache.Reset();
 			}
 			cache.source = source;
 			cache.hd = hd;

@@ -139,15 +139,24 @@ namespace PelnoVo
 		/// </summary>
 		public async void Redownload()
 		{
+			Reset();
+			var video = await WebIO.shared.getVideoScript(code, chapter, source, hd, 0) ?? await WebIO.shared.getVideo(code, chapter, source, hd, 0);
+			if (video != null) files = video.files;
+			totalSeq = files.Count;
+			Start();
+		}
+
+		/// <summary>
+		/// Stops the transfer and clears the progress, so that the next Start fetches every file
+		/// again.
+		/// </summary>
+		public void Reset()
+		{
 			Stop();
 			isFinished = false;
 			doneSeq = 0;
 			totalSize = 0;
 			percent = -1;
-			var video = await WebIO.shared.getVideoScript(code, chapter, source, hd, 0) ?? await WebIO.shared.getVideo(code, chapter, source, hd, 0);
-			if (video != null) files = video.files;
-			totalSeq = files.Count;
-			Start();
 		}
 
 		/// <summary>
