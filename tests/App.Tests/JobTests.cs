@@ -264,7 +264,7 @@ namespace PelnoVo.AppTests
 				p.Type("(Ingrese el nombre de usuario)", "rosa7");
 				p.Type("(Ingresa la contraseña)", "clave78");
 				p.Tap("[Login]");
-				Assert.Contains("Contraseña incorrecta", p.Show());
+				p.Until("Contraseña incorrecta");
 				p.Type("*******", "clave77");
 				p.Tap("[Login]");
 				Assert.DoesNotContain("-- popup", p.Until("rosa7"));
