@@ -856,6 +856,8 @@ namespace PelnoVo
             }
             catch(Exception e)
             {
+                isClicked = false;
+                App.root.SetBusy(false, true);
                 Console.WriteLine("[ERROR]" + e.Message);
                 WebIO.shared.sendError("error=SourcePick_" + e.Message);
             }

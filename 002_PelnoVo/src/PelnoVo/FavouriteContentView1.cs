@@ -86,8 +86,8 @@ namespace PelnoVo
 								App.root.detailPage.Update();
 								App.root.detailPage.AfterNav();
 							}
-							// If an exception is thrown before this point, the busy flag is not
-							// reset here.
+							// If an exception is thrown before this point, the catch resets the
+							// busy flag and the busy box instead.
 							App.root.IsBusy = false;
 						}
 					}else{
@@ -95,6 +95,8 @@ namespace PelnoVo
 						App.root.detailPage.AfterNav();
 					}
 				}catch(Exception err){
+					App.root.IsBusy = false;
+					App.root.SetBusy(false,false);
 					Console.WriteLine("[ERROR]"+err.Message);
 					WebIO.shared.sendError("error=CellAlbumClick_"+err.Message);
 				}
@@ -104,6 +106,7 @@ namespace PelnoVo
 			// reset whenever the bound show code changes.
 			this.BindingContextChanged +=  (object sender, EventArgs e) => {
 				var item = (Drama)BindingContext;
+				if(item == null) return;
 				if(_code!=item.code){
 					_code = item.code;
 					poster.Source = item.poster_s.img;

@@ -80,6 +80,8 @@ namespace PelnoVo
 						App.root.detailPage.AfterNav();
 					}
 				}catch(Exception err){
+				App.root.IsBusy = false;
+				App.root.SetBusy(false,false);
 				Console.WriteLine("[ERROR]"+err.Message);
 				WebIO.shared.sendError("error=CellAlbumClick_"+err.Message);
 				}
@@ -89,6 +91,7 @@ namespace PelnoVo
 			// skips the reload.
 			this.BindingContextChanged +=  (object sender, EventArgs e) => {
 				var item = (Drama)BindingContext;
+				if(item == null) return;
 				if(_code!=item.code){
 					_code = item.code;
 					poster.Source = item.poster_s.img;

@@ -160,6 +160,7 @@ namespace PelnoVo
 					}
 					catch (Exception err)
 					{
+						App.root.SetBusy(false);
 						Console.WriteLine("[ERROR]" + err.Message);
 						WebIO.shared.sendError("error=CellAlbumClick_" + err.Message);
 					}
@@ -199,9 +200,8 @@ namespace PelnoVo
 						}
 						else
 						{
-							// Posters with no size keep the code but skip the count, the text and
-							// the image, and visibility is left unchanged.
-							return;
+							// Posters with no size keep the cell's size; the count, the text and
+							// the image below are still set.
 						}
 
 
@@ -231,7 +231,7 @@ namespace PelnoVo
 							// showing an empty white band.
 							infoStack.BackgroundColor = Color.FromRgba(255, 255, 255, 0);
 						}
-						if (dra.titleEx != null && dra.titleEx != "")
+						if (dra.titleEx != null)
 						{
 							title.Text = dra.titleEx;
 							_title = dra.titleEx;

@@ -16,7 +16,7 @@ namespace PelnoVo
 		public Xamarin.Forms.ListView mainList;
 		public CarouselViewControl myCarousel;
 		private MaterialSegmentedControl segCtrl1;
-		public int pageIndex = -1;
+		public int pageIndex = 0;
 		public int gotoPageIndex = -1;
 		public void _Show(Boolean show)
 		{
@@ -50,8 +50,8 @@ namespace PelnoVo
 				HorizontalOptions = LayoutOptions.End,
 				Command = new Command(async () =>
 				{
-					// pageIndex stays -1 until the carousel or the segment control reports a
-					// position, so a tap before then does nothing.
+					// pageIndex starts at 0, the carousel's first page, until the carousel or the
+					// segment control reports another position.
 					if (pageIndex == 0)
 					{
 						var answer = await App.root.DisplayAlert("Información", "Eliminar todos los favoritos ?", "OK", "Cancelar");

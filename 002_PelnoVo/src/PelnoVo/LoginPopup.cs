@@ -167,8 +167,10 @@ namespace PelnoVo
                 }
                 catch(Exception e)
                 {
-                    // Exceptions are only written to the console; the user sees no message and the
-                    // popup stays open.
+                    // As on a refusal, the values are erased and the reason is shown; the popup
+                    // stays open.
+                    App.account.password = App.account.username = "";
+                    ShowError(e.Message);
                     Console.WriteLine(e.Message);
                 }
             });
