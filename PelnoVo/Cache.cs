@@ -163,7 +163,7 @@ namespace PelnoVo
 		/// Stops the transfer; an unfinished download is paused, and marked -99 when no file was
 		/// fetched yet.
 		/// </summary>
-		public void Cancle()
+		public void Cancel()
 		{
 			Stop();
 			if (isFinished) return;

@@ -8,11 +8,11 @@ namespace PelnoVo
 	/// Favourites row bound to a Drama, showing title and memo; tapping opens that show's detail
 	/// page.
 	/// </summary>
-	public class FaviouriteCell : ViewCell {
+	public class FavouriteCell : ViewCell {
 		bool visible;
 		HStack mainStack;
 		string _code = "";
-		public FaviouriteCell () {
+		public FavouriteCell () {
 			var poster = new IImage
 			{
 				VerticalOptions = LayoutOptions.CenterAndExpand,
@@ -130,7 +130,7 @@ namespace PelnoVo
 				HorizontalOptions = LayoutOptions.FillAndExpand,
 				VerticalOptions = LayoutOptions.FillAndExpand,
 				HasUnevenRows = true,
-				ItemTemplate = new DataTemplate (typeof(FaviouriteCell)),
+				ItemTemplate = new DataTemplate (typeof(FavouriteCell)),
 				ItemsSource = App.account.favourite
 			};
 			mainList.ItemTapped += (sender, e) => {

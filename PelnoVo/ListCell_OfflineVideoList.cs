@@ -89,7 +89,7 @@ namespace PelnoVo
 									// removal persists.
 									if (await App.root.DisplayAlert("Información","Eliminar este archivo？", "OK","Cancelar"))
 									{
-										item.Cancle();
+										item.Cancel();
 										App.account.caches.Remove(item);
 										App.SaveAccount(true, false);
 									}
@@ -111,7 +111,7 @@ namespace PelnoVo
 								}else if(rt=="〉Borrar"){
 									if (await App.root.DisplayAlert("Información","Eliminar este archivo？", "OK","Cancelar"))
 									{
-										item.Cancle();
+										item.Cancel();
 										App.account.caches.Remove(item);
 										App.SaveAccount(true, false);
 									}

@@ -71,7 +71,7 @@ namespace PelnoVo
 							// transfer keeps running once it has dropped out of the account.
 							foreach (Cache c in App.account.caches)
 							{
-								c.Cancle();
+								c.Cancel();
 							}
 							App.account.caches.Clear();
 							string path = DependencyService.Get<LocalIO>().GetDir(1, "");

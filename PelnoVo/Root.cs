@@ -648,7 +648,7 @@ namespace PelnoVo
                 //暫停任務
 				for (int i = 0; i < App.account.caches.Count;i++ ) { 
 					Cache res = App.account.caches[i];
-					res.Cancle();
+					res.Cancel();
 
 					if (res.percent == -99) {
 						App.account.caches.RemoveAt(i);

@@ -43,14 +43,14 @@ namespace QuasaNex.Droid
         protected override void OnResume()
         {
             base.OnResume();
-            afb(this, EventArgs.Empty);
+            Setup(this, EventArgs.Empty);
         }
 
         /// <summary>
         /// Setup runs on the UI thread, and the check-and-set of isInit happens there before the
         /// first await, so repeated events run it once.
         /// </summary>
-        private void afb(object sender, EventArgs args)
+        private void Setup(object sender, EventArgs args)
         {
             RunOnUiThread(async () => {
                 if (!isInit)

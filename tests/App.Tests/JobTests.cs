@@ -7,12 +7,12 @@ using Xunit;
 namespace PelnoVo.AppTests
 {
 	/// <summary>
-	/// One test per app job (JOBS.md 2 to 15), each from the app's start on the device stand-in.
+	/// One test per thing the app does, each from the app's start on the device stand-in.
 	/// </summary>
 	public class JobTests
 	{
 		[Fact]
-		public void J02_TabsShowTheirPagesAndTheLastOneOpensAtTheNextStart()
+		public void TabsShowTheirPagesAndTheLastOneOpensAtTheNextStart()
 		{
 			using (var p = new Phone())
 			{
@@ -33,7 +33,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J03_HomeListsTheNewestAlbumsAndATapOpensOne()
+		public void HomeListsTheNewestAlbumsAndATapOpensOne()
 		{
 			using (var p = new Phone())
 			{
@@ -54,7 +54,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J04_CatalogListsTheDefaultSortAndSearchesFromThePopup()
+		public void CatalogListsTheDefaultSortAndSearchesFromThePopup()
 		{
 			using (var p = new Phone())
 			{
@@ -74,7 +74,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J05_AlbumDetailShowsItsPartsAndItsMenuSharesAndDescribes()
+		public void AlbumDetailShowsItsPartsAndItsMenuSharesAndDescribes()
 		{
 			using (var p = new Phone())
 			{
@@ -97,7 +97,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J06_TheBookmarkAddsAndRemovesAFavouriteThatTheListOpensAndClears()
+		public void TheBookmarkAddsAndRemovesAFavouriteThatTheListOpensAndClears()
 		{
 			using (var p = new Phone())
 			{
@@ -120,7 +120,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J07_PlayingAnEpisodeHandsTheVideoToThePlayerAndKeepsTheRecord()
+		public void PlayingAnEpisodeHandsTheVideoToThePlayerAndKeepsTheRecord()
 		{
 			using (var p = new Phone())
 			{
@@ -140,7 +140,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J08_AReportReachesTheServerAndItsAnswerIsShown()
+		public void AReportReachesTheServerAndItsAnswerIsShown()
 		{
 			using (var p = new Phone())
 			{
@@ -153,7 +153,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J09_ADownloadFetchesItsFilesPlaysRepeatsAndIsDeletedOrCleared()
+		public void ADownloadFetchesItsFilesPlaysRepeatsAndIsDeletedOrCleared()
 		{
 			using (var p = new Phone())
 			{
@@ -192,7 +192,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J10_HistoryListsWatchedAlbumsOpensThemAndClears()
+		public void HistoryListsWatchedAlbumsOpensThemAndClears()
 		{
 			using (var p = new Phone())
 			{
@@ -212,7 +212,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J11_ACommentAndAReplyArePostedAndVotesChangeTheCounts()
+		public void ACommentAndAReplyArePostedAndVotesChangeTheCounts()
 		{
 			using (var p = new Phone())
 			{
@@ -241,7 +241,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J12_RegisterThenLoginOnANewInstallBringsTheFavouritesBack()
+		public void RegisterThenLoginOnANewInstallBringsTheFavouritesBack()
 		{
 			using (var p = new Phone())
 			{
@@ -274,7 +274,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J13_APictureBoxShowsItsImageAndATapFollowsItsLink()
+		public void APictureBoxShowsItsImageAndATapFollowsItsLink()
 		{
 			using (var p = new Phone())
 			{
@@ -285,7 +285,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J14_BackLeavesAPageThenAsksBeforeClosingAndSavesTheAccount()
+		public void BackLeavesAPageThenAsksBeforeClosingAndSavesTheAccount()
 		{
 			using (var p = new Phone())
 			{
@@ -303,7 +303,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J15_AFailingStepSendsItsErrorLineToTheServer()
+		public void AFailingStepSendsItsErrorLineToTheServer()
 		{
 			using (var p = new Phone())
 			{

@@ -41,7 +41,7 @@ namespace PelnoVo.AppTests
 			cache.Start();
 			await Until(() => cache.GetDownloadsCount() >= 2);
 			Assert.Matches(@"^\d+MB - Descargando - \d+ %$", Status(cache));
-			cache.Cancle();
+			cache.Cancel();
 			Assert.Equal("Pausa", Status(cache));
 			cache.Redownload();
 			await Until(() => cache.isFinished);

@@ -5,13 +5,13 @@ using Xunit;
 namespace PelnoVo.AppTests
 {
 	/// <summary>
-	/// The start (job 1) from the launcher: the storage permission both ways, no server, the server's
+	/// The start from the launcher: the storage permission both ways, no server, the server's
 	/// location, the announcement and the full-screen ad.
 	/// </summary>
 	public class StartTests
 	{
 		[Fact]
-		public void J01_TheSplashOpensRootThenTheAnnouncementOnceAndTheFullScreenAd()
+		public void TheSplashOpensRootThenTheAnnouncementOnceAndTheFullScreenAd()
 		{
 			var console = Console.Out;
 			var output = new StringWriter();
@@ -35,7 +35,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J01_StorageDeniedShowsBothNoticesAndTheAppGoesOnThenAllowedIsKept()
+		public void StorageDeniedShowsBothNoticesAndTheAppGoesOnThenAllowedIsKept()
 		{
 			using (var p = new Phone(null))
 			{
@@ -54,7 +54,7 @@ namespace PelnoVo.AppTests
 		}
 
 		[Fact]
-		public void J01_WithoutTheServerTheConnectionErrorShows()
+		public void WithoutTheServerTheConnectionErrorShows()
 		{
 			using (var p = new Phone())
 			{
@@ -67,7 +67,7 @@ namespace PelnoVo.AppTests
 		[Theory]
 		[InlineData("NA", "Este servicio no está disponible en su región")]
 		[InlineData("ES-update", "web {0}page/announce?action=update")]
-		public void J01_TheServersLocationLocksTheAppOrOpensTheAnnouncePage(string location, string shown)
+		public void TheServersLocationLocksTheAppOrOpensTheAnnouncePage(string location, string shown)
 		{
 			Environment.SetEnvironmentVariable("PELNOVO_LOCATION", location);
 			try
