@@ -36,13 +36,13 @@ namespace PelnoVo
 			else
 			{
 				TextColor = Color.Blue;
-				BorderColor = Color.FromHex("00b7ee");
+				BorderColor = Color.FromHex(Config.ColorSub1);
 			}
 		}
 		public ChapterFrame()
 		{
 			BorderRadius = 0;
-			BorderColor = Color.FromHex("00b7ee");
+			BorderColor = Color.FromHex(Config.ColorSub1);
 			BorderWidth = 1;
 			BackgroundColor = Color.FromRgb(235, 235, 235);
 			// Five buttons per row: each takes a fifth of the page width less 4, e.g. 364 wide

@@ -464,7 +464,7 @@ namespace PelnoVo
             {
                 WidthRequest = App.PageWidth / h,
                 HeightRequest = App.PageHeight * 0.08,
-                BackgroundColor = Color.FromHex("00b7ee"),
+                BackgroundColor = Color.FromHex(Config.ColorSub1),
                 Children = {
                     commentLabel
                 }
@@ -900,7 +900,7 @@ namespace PelnoVo
                             // a simplifies to PageWidth / poster.w, so the poster is scaled to the
                             // page width with its aspect kept: a 400x300 poster on a 1000-wide
                             // page becomes 1000x750. A poster width of zero would divide by zero.
-                            double a = 1 + ((App.PageWidth - App.detailAlbum.poster.w) / (double)App.detailAlbum.poster.w);
+                            double a = 1 + ((App.PageWidth - App.detailAlbum.poster.w) / App.detailAlbum.poster.w);
                             playStack.WidthRequest = previewImg.WidthRequest = App.detailAlbum.poster.w * a;
                             playStack.HeightRequest = previewImg.HeightRequest = App.detailAlbum.poster.h * a;
                         }

@@ -23,7 +23,7 @@ namespace PelnoVo
 			rowI = _i;
 			title = new MediumLabel
 			{
-				TextColor = Color.FromHex("00526b"),
+				TextColor = Color.FromHex(Config.ColorSub4),
 				Text = "",
 				XAlign = TextAlignment.Center,
 				YAlign = TextAlignment.End,

@@ -109,7 +109,7 @@ namespace PelnoVo
 		public Root()
 		{
 
-			this.BackgroundColor = Color.FromHex("F0F0F0");
+			this.BackgroundColor = Color.FromHex(Config.ColorSub3);
 			NavigationPage.SetHasNavigationBar(this, false);
 		}
 
@@ -265,7 +265,7 @@ namespace PelnoVo
 
 				BottomNavStack = new HStack()
 				{
-					BackgroundColor = Color.FromHex("1f2a32"),
+					BackgroundColor = Color.FromHex(Config.ColorSub5),
 					Children = {
 						nav_1, nav_2, nav_3, nav_4, nav_5,
 					}
