@@ -17,18 +17,18 @@ namespace PelnoVo.AppTests
 			using (var p = new Phone())
 			{
 				p.Tap("nav_5.png");
-				Assert.Contains("segments: Favoritos | Descarga | Historia", p.Show());
+				p.Until("segments: Favoritos | Descarga | Historia");
 				p.Tap("nav_3.png");
 				Assert.Contains("GÉNEROS", p.Until("Robots de Barrio"));
 				p.Tap("nav_2.png");
-				Assert.Contains("*Favoritos*", p.Show());
+				p.Until("*Favoritos*");
 				p.Tap("nav_1.png");
-				Assert.Contains("JKAnimado", p.Show());
+				p.Until("JKAnimado");
 				p.Tap("nav_4.png");
-				Assert.Contains("Establecer", p.Show());
+				p.Until("Establecer");
 				p.Exit();
 				p.Start();
-				Assert.Contains("Establecer", p.Show());
+				p.Until("Establecer");
 			}
 		}
 
@@ -37,16 +37,15 @@ namespace PelnoVo.AppTests
 		{
 			using (var p = new Phone())
 			{
-				var home = p.Show();
+				var home = p.Until("-- row 2");
 				Assert.True(home.IndexOf("Espadas del Alba") < home.IndexOf("Cartas al Mar"));
-				Assert.Contains("-- row 2", home);
 				p.Tap("Cartas al Mar");
-				Assert.Contains("EPISODIOS", p.Show());
+				p.Until("EPISODIOS");
 				Assert.Equal("k103", App.DetailCodeNow);
 				p.Tap("nav_1.png");
 				WebIO.Server = p.server.Address + "off";
 				p.Tap("Espadas del Alba");
-				Assert.Contains("toast: Error de conexión", p.Show());
+				p.Until("toast: Error de conexión");
 				WebIO.Server = p.server.Address;
 				p.Tap("Cartas al Mar");
 				p.Until("img/k103.jpg");
@@ -62,12 +61,11 @@ namespace PelnoVo.AppTests
 				p.Until("Robots de Barrio");
 				p.Tap("[fa-search]");
 				p.Tap("[Buscar]");
-				Assert.Contains("toast: Por favor intente de nuevo", p.Show());
+				p.Until("toast: Por favor intente de nuevo");
 				p.Type("(Nombre o palabra clave)", "cartas");
 				p.Tap("[Buscar]");
-				var shown = p.Show();
+				var shown = p.Until("Resultados de búsqueda： cartas");
 				Assert.DoesNotContain("-- popup", shown);
-				Assert.Contains("Resultados de búsqueda： cartas", shown);
 				Assert.Contains("Cartas al Mar", shown);
 				Assert.DoesNotContain("Robots de Barrio", shown);
 			}
@@ -79,7 +77,7 @@ namespace PelnoVo.AppTests
 			using (var p = new Phone())
 			{
 				p.Tap("Espadas del Alba");
-				var detail = p.Show();
+				var detail = p.Until("[Ep 23]");
 				foreach (var part in new[] { "Espadas del Alba", "img/k101.jpg", "[Ep 14]", "[Ep 23]", "img/banner1.png", "#1 Lucia", "#2 Invitado" })
 					Assert.Contains(part, detail);
 				p.Tap("[fa-bars]");
@@ -87,12 +85,12 @@ namespace PelnoVo.AppTests
 				Assert.Contains(Phone.Share + p.server.Address + "page/share?device=android&code=k101", p.Intents);
 				p.Tap("[fa-bars]");
 				p.Tap("Introducción");
-				Assert.Contains("toast: Una joven herrera", p.Show());
+				p.Until("toast: Una joven herrera");
 				p.Tap("banner1.png");
 				Assert.Contains(Phone.View + p.server.Address + "page/promo", p.Intents);
 				p.Tap("nav_1.png");
 				p.Tap("Espadas del Alba");
-				Assert.Contains("img/k101.jpg", p.Show());
+				p.Until("img/k101.jpg");
 			}
 		}
 
@@ -105,16 +103,17 @@ namespace PelnoVo.AppTests
 				p.Tap("[fa-bookmark-o]");
 				p.Tap("OK");
 				p.Tap("[fa-bookmark]");
+				p.Until("[fa-bookmark-o]");
 				Assert.Empty(App.account.favourite);
 				p.Tap("[fa-bookmark-o]");
 				p.Tap("OK");
 				p.Tap("nav_2.png");
 				p.Tap("Café de Medianoche");
-				Assert.Contains("[fa-bookmark]", p.Show());
+				p.Until("[fa-bookmark]");
 				p.Tap("nav_2.png");
 				p.Tap("[fa-times]");
 				p.Tap("OK");
-				Assert.DoesNotContain("Café de Medianoche", p.Show());
+				Assert.DoesNotContain("Café de Medianoche", p.Until("[fa-times]"));
 				Assert.Empty(App.account.favourite);
 			}
 		}
@@ -134,7 +133,7 @@ namespace PelnoVo.AppTests
 				Platform.Looper.Invoke(() => ep2 = Phone.Views<ChapterFrame>(App.root.detailPage).Single(c => c.Text == "Ep 2").TextColor);
 				Assert.Equal(Color.Purple, ep2);
 				if (p.Show().Contains("Dejado un comentario")) p.Tap("No");
-				Assert.Contains("Recientemente visto 2", p.Show());
+				p.Until("Recientemente visto 2");
 				Assert.Equal("Visto Ep 2", "Visto " + App.account.history[0].memo);
 			}
 		}
@@ -148,7 +147,7 @@ namespace PelnoVo.AppTests
 				p.Tap("[Ep 3]");
 				p.Tap("Informar sobre");
 				p.Tap("Velocidad lenta");
-				Assert.Contains("toast: Resultados：Cartas al Mar Ep 3: \"Velocidad lenta\" recibido; informes de este episodio: 1", p.Show());
+				p.Until("toast: Resultados：Cartas al Mar Ep 3: \"Velocidad lenta\" recibido; informes de este episodio: 1");
 			}
 		}
 
@@ -203,11 +202,11 @@ namespace PelnoVo.AppTests
 				p.Tap("nav_4.png");
 				p.Tap("Historia");
 				p.Tap("Visto Ep 4");
-				Assert.Contains("EPISODIOS", p.Show());
+				p.Until("EPISODIOS");
 				p.Tap("nav_5.png");
 				p.Tap("[fa-times]");
 				p.Tap("OK");
-				Assert.DoesNotContain("Visto Ep 4", p.Show());
+				Assert.DoesNotContain("Visto Ep 4", p.Until("[fa-times]"));
 			}
 		}
 
@@ -220,17 +219,19 @@ namespace PelnoVo.AppTests
 				p.Tap("COMENTARIOS");
 				p.Type("(Su comentario：)", "Me gustó mucho");
 				p.Tap("[Comentario]");
-				var shown = p.Until("toast: Comentario publicado");
-				Assert.Contains("Me gustó mucho", shown);
-				Assert.DoesNotContain("se el primer comentario", shown);
+				p.Until("toast: Comentario publicado");
+				p.Until(() => !p.Show().Contains("-- popup"));
+				Assert.DoesNotContain("se el primer comentario", p.Until("Me gustó mucho"));
 				p.Tap("nav_1.png");
 				p.Tap("Espadas del Alba");
 				p.Tap("Totalmente de acuerdo");
-				Assert.Contains("Respuesta Invitado", p.Show());
+				p.Until("Respuesta Invitado");
 				p.Tap("〉Respuesta");
 				p.Type("(Su comentario：)", "Gracias");
 				p.Tap("[Comentario]");
-				Assert.Contains("Gracias", p.Until("toast: Respuesta publicada"));
+				p.Until("toast: Respuesta publicada");
+				p.Until(() => !p.Show().Contains("-- popup"));
+				p.Until("Gracias");
 				p.Tap("Totalmente de acuerdo");
 				p.Tap("〉Bueno");
 				p.Until("Bueno: 2   Malo: 0");
@@ -255,6 +256,7 @@ namespace PelnoVo.AppTests
 				p.Type("(Ingresa la contraseña)", "clave77");
 				p.Type("(Ingrese la contraseña nuevamente)", "clave77");
 				p.Tap("[Registra una cuenta]");
+				p.Until(() => !p.Show().Contains("-- popup"));
 				Assert.DoesNotContain("[Login]", p.Until("rosa7"));
 
 				Phone.NewStorage();
@@ -267,6 +269,7 @@ namespace PelnoVo.AppTests
 				p.Until("Contraseña incorrecta");
 				p.Type("*******", "clave77");
 				p.Tap("[Login]");
+				p.Until(() => !p.Show().Contains("-- popup"));
 				Assert.DoesNotContain("-- popup", p.Until("rosa7"));
 				Assert.Equal("k102", App.account.favourite.Single().code);
 				Assert.NotEqual("", App.account.md5secret);
@@ -280,7 +283,7 @@ namespace PelnoVo.AppTests
 			{
 				p.Nav("pictureBox@" + p.server.Address + "img/promo.png@alert*Estreno hoy");
 				p.Tap("img/promo.png");
-				Assert.Contains("alert: Información / Estreno hoy", p.Show());
+				p.Until("alert: Información / Estreno hoy");
 			}
 		}
 
@@ -294,8 +297,9 @@ namespace PelnoVo.AppTests
 				p.Tap("Cancelar");
 				Assert.NotEmpty(p.device.Activities);
 				p.Tap("Cartas al Mar");
+				p.Until("EPISODIOS");
 				p.screen.Back();
-				Assert.Contains("Espadas del Alba", p.Show());
+				p.Until("Espadas del Alba");
 				Platform.Looper.Invoke(() => App.account.caches.Add(new Cache { title = "Sin empezar", code = "k103" }));
 				p.Exit();
 				Assert.DoesNotContain("Sin empezar", File.ReadAllText(Path.Combine(Phone.Folder, "files", "account.json")));

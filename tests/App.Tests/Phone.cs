@@ -109,6 +109,14 @@ namespace PelnoVo.AppTests
 		}
 
 		/// <summary>
+		/// Waits (up to 10 s) until done holds, for a result read from something other than the screen.
+		/// </summary>
+		public void Until(Func<bool> done)
+		{
+			for (int i = 0; i < 100 && !done(); i++) Wait(0.1);
+		}
+
+		/// <summary>
 		/// Follows a link as a page of the app does.
 		/// </summary>
 		public void Nav(string link, bool mustShow = true)

@@ -16,13 +16,13 @@ namespace PelnoVo.AppTests
 			using (var p = new Phone())
 			{
 				p.Nav("message@Hola");
-				Assert.Contains("toast: Hola", p.Show());
+				p.Until("toast: Hola");
 				p.Nav("alert@Aviso");
 				p.Tap("OK");
 				p.Nav("web@" + p.server.Address + "page/promo");
-				Assert.Contains("web " + p.server.Address + "page/promo", p.Show());
+				p.Until("web " + p.server.Address + "page/promo");
 				p.screen.Back();
-				Assert.DoesNotContain("-- popup", p.Show());
+				Assert.DoesNotContain("-- popup", p.Until("nav_1.png"));
 
 				p.Nav("openWeb@MUTE@http://tienda/1");
 				p.Nav("openWeb@AD@http://tienda/2");
@@ -97,6 +97,7 @@ namespace PelnoVo.AppTests
 			using (var p = new Phone())
 			{
 				p.Tap("Espadas del Alba");
+				p.Until("[Ep 23]");
 				Assert.Equal(Enumerable.Range(14, 10).Select(n => "[Ep " + n + "]"), Grid(p));
 				p.Tap("EPISODIOS");
 				Assert.Equal(new[] { "Ep 1 ~ 10 ", "Ep 11 ~ 20 ", "Ep 21 ~ 23 " }, p.Show().Split('\n').Skip(1).Take(3).Select(l => l.Substring(l.IndexOf(' ') + 1)));
@@ -105,6 +106,7 @@ namespace PelnoVo.AppTests
 
 				p.Tap("Espadas del Alba");
 				p.Tap("Bosque de Linternas");
+				p.Until("[Ep 3]");
 				Assert.Equal(new[] { "[-]", "[-]", "[Ep 1]", "[Ep 2]", "[Ep 3]" }, Grid(p));
 			}
 		}

@@ -23,8 +23,8 @@ namespace PelnoVo.AppTests
 					Assert.IsType<QuasaNex.Droid.MainActivity>(Assert.Single(p.device.Activities));
 					Assert.Contains("nav_4.png", p.Until("Espadas del Alba"));
 					p.AfterAnnounce();
-					Assert.Contains("toast: Nuevos episodios todas las semanas", p.Show());
-					p.Wait(3.2);
+					p.Until("toast: Nuevos episodios todas las semanas");
+					p.Until(() => output.ToString().Contains("[full-screen ad 'quasanex-interstitial' shown]"));
 					Assert.Contains("[full-screen ad 'quasanex-interstitial' shown]", output.ToString());
 				}
 			}
@@ -40,11 +40,11 @@ namespace PelnoVo.AppTests
 			using (var p = new Phone(null))
 			{
 				p.Tap("Deny");
-				Assert.Contains("no funcionará", p.Show());
+				p.Until("no funcionará");
 				p.Tap("OK");
 				p.Until("Espadas del Alba");
 				p.Start();
-				Assert.Contains("necesita ser leído", p.Show());
+				p.Until("necesita ser leído");
 				p.Tap("OK");
 				p.Tap("Allow");
 				p.Until("Espadas del Alba");
@@ -60,7 +60,7 @@ namespace PelnoVo.AppTests
 			{
 				p.server.Stop();
 				p.Start();
-				Assert.Contains("Error de conexión", p.Show());
+				p.Until("Error de conexión");
 			}
 		}
 
@@ -73,7 +73,7 @@ namespace PelnoVo.AppTests
 			try
 			{
 				using (var p = new Phone())
-					Assert.Contains(string.Format(shown, p.server.Address), p.Show());
+					p.Until(string.Format(shown, p.server.Address));
 			}
 			finally
 			{
