@@ -103,7 +103,7 @@ namespace PelnoVo.AppTests
 		public string Until(string text)
 		{
 			string shown = "";
-			for (int i = 0; i < 100 && !(shown = Show()).Contains(text); i++) Wait(0.1);
+			Until(() => (shown = Show()).Contains(text));
 			Assert.Contains(text, shown);
 			return shown;
 		}
